@@ -257,7 +257,7 @@ namespace ZENVIVIK
                 {
                     // selectedChannels[0] holds the 2.4G channel and selectedChannels[1] the 5G
                     // channel. Both are applied only to radios that some wlan block references.
-                    if (band == RadioCommandProcessor.CHANNEL_BAND.BAND_2_4G && selectedChannels.Length >= 1)
+                    if (band == RadioCommandProcessor.CHANNEL_BAND.BAND_24G && selectedChannels.Length >= 1)
                     {
                         radioList[i].setChannel2G(selectedChannels[0]);
                     }

@@ -117,7 +117,7 @@ namespace ZENVIVIK
                     Resource.getInstance().getMsg("IDS_MSG_CUSTOMAPLISTCONTROL_BTN_REMOVE_CLICK_CAPTION", ""),
                     MessageDialogButton.OKCancel, MessageDialogIcon.Exclamation);
 
-                if (result == MessageDialogResult.OK)
+                if (result == MessageDialogResult.Accepted)
                 {
                     // The first exception, for example from a cell whose Value is null, stops the
                     // loop. APs removed before it stay removed, and the buttons are still reset.

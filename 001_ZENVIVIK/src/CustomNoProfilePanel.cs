@@ -9,10 +9,6 @@ using System.Xml.XPath;
 using System.Windows.Forms;
 
 using ZENVIVIK.Properties;
-using ZAC_WIN.Lib.Aruba;
-using ZAC_WIN.Lib.Util;
-using ZAC_WIN;
-using ZAC_WIN.Lib.Common;
 
 namespace ZENVIVIK
 {

@@ -383,7 +383,7 @@ namespace ZENVIVIK
 
             if (saving.isSuccess())
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILESAVING_SUCCESS_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILESAVING_SUCCESS_MESSAGE"),
                     Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILESAVING_SUCCESS_TITLE"),
                     Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILESAVING_SUCCESS_CAPTION"),
                     MessageDialogButton.OK, MessageDialogIcon.Information);
@@ -483,7 +483,7 @@ namespace ZENVIVIK
                 }
                 btnTab1_MouseDown(btnTab1, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
 
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILELOADING_SUCCESS_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILELOADING_SUCCESS_MESSAGE"),
                     Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILELOADING_SUCCESS_TITLE"),
                     Resource.getInstance().getMsg("IDS_MSG_CUSTOM_EDITPROFILE_FILELOADING_SUCCESS_CAPTION"),
                     MessageDialogButton.OK, MessageDialogIcon.Information);

@@ -602,7 +602,7 @@ namespace ZENVIVIK
                         Resource.getInstance().getAPList().Count +
                         Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEMORE_AP_MESSAGE2") +
                         max2 + Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEMORE_AP_MESSAGE3");
-                    SELSAVOMessageBox.Show(message,
+                    ZACMessageBox.Show(message,
                         Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEMORE_AP_TITLE"),
                         Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEMORE_AP_CAPTION"),
                         MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -616,7 +616,7 @@ namespace ZENVIVIK
                     Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEOVERMAXIMUM_APS_MESSAGE1")
                     + maxChoose + Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEOVERMAXIMUM_APS_MESSAGE2");
 
-                SELSAVOMessageBox.Show(message,
+                ZACMessageBox.Show(message,
                     Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEOVERMAXIMUM_APS_TITLE"),
                     Resource.getInstance().getMsg("IDS_MSG_DLG_AP_DISCOVERING_BTN_NEXT_CHOOSEOVERMAXIMUM_APS_CAPTION"),
                     MessageDialogButton.OK, MessageDialogIcon.Exclamation);

@@ -258,8 +258,8 @@ namespace ZENVIVIK
             // lands on the same folder. Yes overwrites the file inside it.
             if (Directory.Exists(this.path + "/" + newFileName))
             {
-                MessageDialogResult result = SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_MESSAGE1") + macAddress + Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_MESSAGE2"), Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_TITLE"), Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_CAPTION"), MessageDialogButton.YesNo, MessageDialogIcon.Exclamation);
-                if (result == MessageDialogResult.Yes)
+                MessageDialogResult result = ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_MESSAGE1") + macAddress + Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_MESSAGE2"), Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_TITLE"), Resource.getInstance().getMsg("IDS_MSG_DLG_CONFIG_BACKUP_CREATEDIRECTORY_CAPTION"), MessageDialogButton.YesNo, MessageDialogIcon.Exclamation);
+                if (result == MessageDialogResult.Accepted)
                 {
                     return true;
                 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using SELSAVO.Framework;
 
 namespace ZENVIVIK
 {
@@ -124,7 +123,7 @@ namespace ZENVIVIK
             // start octets 1 and 2.
             if (string.IsNullOrWhiteSpace(this.txtStartOctet1.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_TITLE"),
                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtStartOctet1.Focus();
@@ -132,7 +131,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtStartOctet2.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_TITLE"),
                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtStartOctet2.Focus();
@@ -140,7 +139,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtStartOctet3.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_TITLE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtStartOctet3.Focus();
@@ -148,7 +147,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtStartOctet4.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_MESSAGE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_TITLE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_START_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtStartOctet4.Focus();
@@ -156,7 +155,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtEndOctet3.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_MESSAGE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_TITLE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtEndOctet3.Focus();
@@ -164,7 +163,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtEndOctet4.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_MESSAGE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_TITLE"),
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_IPINPUT_END_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtEndOctet4.Focus();
@@ -172,7 +171,7 @@ namespace ZENVIVIK
             }
             else if (string.IsNullOrWhiteSpace(this.txtTimeout.TextTextBox.Trim()))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_EMPTY_TIMEOUT_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_EMPTY_TIMEOUT_MESSAGE"),
                                                           Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_EMPTY_TIMEOUT_TITLE"),
                                                           Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_EMPTY_TIMEOUT_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtTimeout.Focus();
@@ -191,7 +190,7 @@ namespace ZENVIVIK
                 {
                     // The offending text is placed in front of the resource message so the user
                     // sees what was rejected.
-                    SELSAVOMessageBox.Show(txtTimeout.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_TIMEOUT_MESSAGE"),
+                    ZACMessageBox.Show(txtTimeout.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_TIMEOUT_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_TIMEOUT_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_TIMEOUT_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                     txtTimeout.TextTextBox = "500";
@@ -202,7 +201,7 @@ namespace ZENVIVIK
             }
             if (int.Parse(txtEndOctet3.TextTextBox) < int.Parse(txtStartOctet3.TextTextBox))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtEndOctet3.Focus();
@@ -213,7 +212,7 @@ namespace ZENVIVIK
             // range of a single address is allowed.
             if (int.Parse(txtEndOctet3.TextTextBox) == int.Parse(txtStartOctet3.TextTextBox) && int.Parse(txtEndOctet4.TextTextBox) < int.Parse(txtStartOctet4.TextTextBox))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 this.txtEndOctet4.Focus();
@@ -325,7 +324,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtStartOctet1.TextTextBox) && !int.TryParse(txtStartOctet1.TextTextBox, out result))
                 || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtStartOctet1.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtStartOctet1.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtStartOctet1.TextTextBox = "255";
@@ -354,7 +353,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtStartOctet2.TextTextBox) && !int.TryParse(txtStartOctet2.TextTextBox, out result))
                || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtStartOctet2.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtStartOctet2.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtStartOctet2.TextTextBox = "255";
@@ -384,7 +383,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtStartOctet3.TextTextBox) && !int.TryParse(txtStartOctet3.TextTextBox, out result))
                || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtStartOctet3.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtStartOctet3.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtStartOctet3.TextTextBox = "255";
@@ -410,7 +409,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtStartOctet4.TextTextBox) && !int.TryParse(txtStartOctet4.TextTextBox, out result))
                || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtStartOctet4.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtStartOctet4.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtStartOctet4.TextTextBox = "255";
@@ -425,7 +424,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtEndOctet3.TextTextBox) && !int.TryParse(txtEndOctet3.TextTextBox, out result))
                || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtEndOctet3.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtEndOctet3.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtEndOctet3.TextTextBox = "255";
@@ -446,7 +445,7 @@ namespace ZENVIVIK
             if ((!string.IsNullOrEmpty(txtEndOctet4.TextTextBox) && !int.TryParse(txtEndOctet4.TextTextBox, out result))
                || result < 0 || result > 255)
             {
-                SELSAVOMessageBox.Show(txtEndOctet4.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
+                ZACMessageBox.Show(txtEndOctet4.TextTextBox + Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_MESSAGE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_TITLE"),
                                                               Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_GREATEST_ADDRESS_CAPTION"), MessageDialogButton.OK, MessageDialogIcon.Exclamation);
                 txtEndOctet4.TextTextBox = "255";

@@ -322,7 +322,7 @@ namespace ZENVIVIK
                 if (ZACMessageBox.Show(res.getMsg("IDS_MSG_DLG_LANGUAGE_CONFIRMRESTART_MESSAGE", ""),
                     res.getMsg("IDS_MSG_DLG_LANGUAGE_CONFIRMRESTART_TITLE", ""),
                     res.getMsg("IDS_MSG_DLG_LANGUAGE_CONFIRMRESTART_CAPTION", ""),
-                    MessageDialogButton.OKLater, MessageDialogIcon.Information) == MessageDialogResult.OK)
+                    MessageDialogButton.OKLater, MessageDialogIcon.Information) == MessageDialogResult.Accepted)
                 {
                     // Restart happens only if saving succeeds. Otherwise the dialog just closes
                     // and the old language stays active for now.

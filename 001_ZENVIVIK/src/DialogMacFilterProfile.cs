@@ -255,7 +255,7 @@ namespace ZENVIVIK
                                 }
                                 else
                                 {
-                                    SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_MAC_INVALID_MESSAGE", string.Empty),             
+                                    ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_MAC_INVALID_MESSAGE", string.Empty),             
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_MAC_INVALID_TITLE", string.Empty),             
                                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_MAC_INVALID_CAPTION", string.Empty), 
                                         MessageDialogButton.OK, MessageDialogIcon.Error);
@@ -287,7 +287,7 @@ namespace ZENVIVIK
                     // Any exception while opening or reading lands here. The grid is not reloaded
                     // then, so it keeps its previous addresses, though updateMac may already hold
                     // some values from the file.
-                    SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_ERROR_MESSAGE", string.Empty),             
+                    ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_ERROR_MESSAGE", string.Empty),             
                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_ERROR_TITLE", string.Empty),             
                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_IMPORT_ERROR_CAPTION", string.Empty), 
                         MessageDialogButton.OK, MessageDialogIcon.Error);
@@ -347,7 +347,7 @@ namespace ZENVIVIK
                 }
                 catch (IOException)
                 {
-                    SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EXPORT_ERROR_MESSAGE", string.Empty),             
+                    ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EXPORT_ERROR_MESSAGE", string.Empty),             
                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EXPORT_ERROR_TITLE", string.Empty),             
                         Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EXPORT_ERROR_CAPTION", string.Empty), 
                         MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -367,7 +367,7 @@ namespace ZENVIVIK
             // Only one row can be edited at a time; with none selected, nothing opens.
             if (this.dgvMacFilterAddress.SelectedRows.Count > 1)
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EDIT_MESSAGE", string.Empty),             
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EDIT_MESSAGE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EDIT_TITLE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_EDIT_CAPTION", string.Empty), 
                     MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -395,10 +395,10 @@ namespace ZENVIVIK
             this.txtMacProfile.Focus();
             if (this.dgvMacFilterAddress.SelectedRows.Count > 0)
             {
-                if (SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_REMOVE_MESSAGE", string.Empty),             
+                if (ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_REMOVE_MESSAGE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_REMOVE_TITLE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_REMOVE_CAPTION", string.Empty), 
-                    MessageDialogButton.YesNo, MessageDialogIcon.Exclamation) == MessageDialogResult.Yes)
+                    MessageDialogButton.YesNo, MessageDialogIcon.Exclamation) == MessageDialogResult.Accepted)
                 {
                     // Write pad address to the selected rows.
                     for (int index = 0; index < this.dgvMacFilterAddress.SelectedRows.Count; index++)
@@ -474,7 +474,7 @@ namespace ZENVIVIK
             // check null and blank for input
             if (!UtilCommon.isAlphaNumeric(this.txtMacProfile.TextTextBox))
             {           
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EMPTYPROFILE_MESSAGE", string.Empty),             
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EMPTYPROFILE_MESSAGE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EMPTYPROFILE_TITLE", string.Empty),
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EMPTYPROFILE_CAPTION", string.Empty), 
                     MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -486,7 +486,7 @@ namespace ZENVIVIK
             // check input does not start with a digit
             if (UtilCommon.isStartWithDigit(this.txtMacProfile.TextTextBox))
             {
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_STARTWITHDIGIT_MESSAGE", string.Empty),             
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_STARTWITHDIGIT_MESSAGE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_STARTWITHDIGIT_TITLE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_STARTWITHDIGIT_CAPTION", string.Empty), 
                     MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -503,7 +503,7 @@ namespace ZENVIVIK
                 // This is reached only when the name differs from oldProfileName, so saving an
                 // edited profile under its own name does not match itself. That comparison is
                 // case-sensitive, and the lookup is limited to this dialog's model.
-                SELSAVOMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EXISTEDPROFILE_MESSAGE", string.Empty),             
+                ZACMessageBox.Show(Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EXISTEDPROFILE_MESSAGE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EXISTEDPROFILE_TITLE", string.Empty),             
                     Resource.getInstance().getMsg("IDS_MSG_DLG_MACFILTER_PROF_BTN_OK_EXISTEDPROFILE_CAPTION", string.Empty), 
                     MessageDialogButton.OK, MessageDialogIcon.Exclamation);

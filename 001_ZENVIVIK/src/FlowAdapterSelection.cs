@@ -40,7 +40,7 @@ namespace ZENVIVIK
                 // leaves Error false.
                 if (d.Error == (int)DialogAdapterSelection.ErrorLevel.ERROR_NO_NIC)
                 {
-                    SELSAVOMessageBox.Show(r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_NO_NIC_MESSAGE", ""),
+                    ZACMessageBox.Show(r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_NO_NIC_MESSAGE", ""),
                             r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_NO_NIC_TITLE", ""),
                             r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_NO_NIC_CAPTION", ""),
                             MessageDialogButton.OK, MessageDialogIcon.Error);
@@ -48,7 +48,7 @@ namespace ZENVIVIK
                 }
                 else if (d.Error == (int)DialogAdapterSelection.ErrorLevel.ERROR_CORRUPT_CONFIG_FILE)
                 {
-                    SELSAVOMessageBox.Show(r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_CORRUPT_CONFIG_FILE_MESSAGE", ""),
+                    ZACMessageBox.Show(r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_CORRUPT_CONFIG_FILE_MESSAGE", ""),
                             r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_CORRUPT_CONFIG_FILE_TITLE", ""),
                             r.getMsg("IDS_MSG_DLG_ADAPTER_SELECTION_BTN_OK_CORRUPT_CONFIG_FILE_CAPTION", ""),
                             MessageDialogButton.OK, MessageDialogIcon.Error);

@@ -1,5 +1,4 @@
 using System;
-using SELSAVO_WIN;
 
 namespace ZENVIVIK
 {

@@ -167,7 +167,7 @@ namespace ZENVIVIK {
 				
 				// Yes closes only if the save flow succeeds. No falls through to return true and
 				// closes without saving. Dismissing the dialog (Closed) cancels the close.
-				if (result == MessageDialogResult.Yes) {
+				if (result == MessageDialogResult.Accepted) {
 					FlowFileSaving flowSaveFlie = new FlowFileSaving();
 					flowSaveFlie.run();
 					return flowSaveFlie.isSuccess();

@@ -53,7 +53,7 @@ namespace ZENVIVIK {
                                                                 Resource.getInstance().getMsg("IDS_MSG_FLOW_FILELOADING_RUN_CONFIRM_CAPTION",""),
                                                                 MessageDialogButton.YesNo,
                                                                 MessageDialogIcon.Exclamation
-                                                               ) == MessageDialogButton.OK)
+                                                               ) == MessageDialogResult.Accepted)
                         {
                             try
                             {
@@ -184,7 +184,7 @@ namespace ZENVIVIK {
                                                    resource.getMsg("IDS_MSG_FLOW_FILESAVING_RUN_FILE_EXISTED_CAPTION", ""),
                                                    MessageDialogButton.YesNo,
                                                    MessageDialogIcon.Exclamation
-                                                  ) == MessageDialogButton.OK))
+                                                  ) == MessageDialogResult.Accepted))
                             {
                                 try
                                 {

@@ -224,7 +224,7 @@ namespace ZENVIVIK
                 Resource resource = Resource.getInstance();
                 if (this.checkDependencies() == false)
                 {
-                    SELSAVOMessageBox.Show(resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK_MESSAGE", ""),
+                    ZACMessageBox.Show(resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK_MESSAGE", ""),
                         resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK_TITLE", ""),
                         resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK_CAPTION", ""),
                         MessageDialogButton.OK, MessageDialogIcon.Exclamation);
@@ -232,12 +232,12 @@ namespace ZENVIVIK
                 }
 
 
-                MessageDialogResult result = SELSAVOMessageBox.Show(resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_MESSAGE", ""),
+                MessageDialogResult result = ZACMessageBox.Show(resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_MESSAGE", ""),
                 resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_TITLE", ""),
                 resource.getMsg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_CAPTION", ""),
                 MessageDialogButton.OKCancel, MessageDialogIcon.Exclamation);
 
-                if (result != MessageDialogResult.OK)
+                if (result != MessageDialogResult.Accepted)
                 {
                     return;
                 }

@@ -68,12 +68,12 @@ namespace ZENVIVIK
 
                                 if (!string.IsNullOrEmpty(langType) && !string.IsNullOrWhiteSpace(frName))
                                 {
-                                    // Repair goes ahead only when Show returns DialogResult.None.
+                                    // Repair goes ahead once the user accepts the message.
                                     if (ZACMessageBox.Show("The current language file is missing or damage !\nZAC will automatically reverts back to the Default language.",
                                                         "Warning",
                                                     "Setting language",
                                                     MessageDialogButton.OK,
-                                                    MessageDialogIcon.Exclamation, true) == System.Windows.Forms.DialogResult.None)
+                                                    MessageDialogIcon.Exclamation, true) == MessageDialogResult.Accepted)
                                     {
                                         if (!Directory.Exists(Application.StartupPath + "\\language"))
                                         {

@@ -318,7 +318,7 @@ namespace ZENVIVIK {
         /// surrounding quotes is removed, newline escapes become the platform newline, and \t
         /// becomes ten spaces.
         /// </summary>
-        public string getMsg(string key, string defaultValue) 
+        public string getMsg(string key, string defaultValue = "") 
         {
             string msg = iniLanguageFile.getValueOfKey(key, defaultValue);
             if (msg.StartsWith("\"")) msg = msg.Remove(0, 1);
@@ -348,7 +348,7 @@ namespace ZENVIVIK {
             return iniZACConfgFile.keyExists(key);
         }
 
-        public string getValue(string key, string defaultValue)
+        public string getValue(string key, string defaultValue = "")
         {
             return iniZACConfgFile.getValueOfKey(key, defaultValue);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SSIDProfile = SELSAVO_WIN.SSIDProfile;
 
 namespace ZENVIVIK {
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZAC_WIN.util;
-using ZAC_WIN;
 using System.Net.Sockets;
 using System.Xml.XPath;
 

@@ -8,7 +8,7 @@ namespace wrapper
     /// <summary>
     /// Owns a native AP pointer, which is released on Dispose or finalization.
     /// </summary>
-    public unsafe class AP : IDisposable
+    public unsafe partial class AP : IDisposable
     {
         private selsavo.AP* ap;
 
@@ -46,8 +46,8 @@ namespace wrapper
             selsavo.AP* ap = this.ap;
             // Major and minor are read as 32-bit ints at byte offsets 244 and 248 of the native
             // object, so these offsets must match its layout.
-            selsavo.AP_MAJOR_VERSION ver_major = (selsavo.AP_MAJOR_VERSION)*((Int32*)((Int64)ap + 244));
-            selsavo.AP_MINOR_VERSION ver_minor = (selsavo.AP_MINOR_VERSION)*((Int32*)((Int64)ap + 248));
+            selsavo.AP_MAJOR_VERSION ver_major = (selsavo.AP_MAJOR_VERSION)(*((Int32*)((Int64)ap + 244)));
+            selsavo.AP_MINOR_VERSION ver_minor = (selsavo.AP_MINOR_VERSION)(*((Int32*)((Int64)ap + 248)));
 
             wrapper.AP_VRESION version = new AP_VRESION(ver_major, ver_minor);
             return version;

@@ -9,7 +9,7 @@ namespace wrapper
     /// Owns a native IP pointer; release is only a plain delete, without a type-specific delete
     /// routine first.
     /// </summary>
-    public unsafe class IP : IDisposable
+    public unsafe partial class IP : IDisposable
     {
         private selsavo.IP* ip;
         

@@ -9,7 +9,7 @@ namespace wrapper
     /// Owns a native IniFileHandler pointer, which Dispose and the finalizer release through the
     /// same steps.
     /// </summary>
-    public unsafe class IniFileHandler : IDisposable
+    public unsafe partial class IniFileHandler : IDisposable
     {
         private selsavo.IniFileHandler* iniFileHandler;
         ~IniFileHandler()

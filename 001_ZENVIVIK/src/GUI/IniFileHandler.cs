@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using System.Globalization;
 
-namespace GUI
+namespace ZENVIVIK.GUI
 {
     /// <summary>
     /// Ini file.
