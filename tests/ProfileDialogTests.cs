@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZENVIVIK;
+
+// The edit-profile dialogs, driven through their controls and OK handler (forms: run under xvfb-run).
+public class ProfileDialogTests
+{
+    const string MODEL = "ProfileTestAP";
+    const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    public ProfileDialogTests()
+    {
+        if (Resource.hasBeenInitialized()) return;
+        // The config.cfg and language file shipped beside the program, the language file named by its full path.
+        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "profiles-test-config.cfg");
+        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
+            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        Resource.initialize(cfg);
+    }
+
+    static Control C(object o, string field, int index = -1)
+    {
+        object v = o.GetType().GetField(field, ANY).GetValue(o);
+        return (Control)(index < 0 ? v : ((Array)v).GetValue(index));
+    }
+    // A CustomTextbox holds its TextBox as the first child.
+    static void Type(object d, string field, string text, int index = -1) { C(d, field, index).Controls[0].Text = text; }
+    static string Text(object d, string field, int index = -1) { return C(d, field, index).Controls[0].Text; }
+    static void Check(object d, string field, int index = -1) { var c = C(d, field, index); c.GetType().GetProperty("Checked").SetValue(c, true); }
+    static void Ok(object d) { d.GetType().GetMethod("btnOK_Click", ANY).Invoke(d, new object[] { null, EventArgs.Empty }); }
+    static T Created<T>(object d) where T : ProfileTemplate { return ((ProfileDialog<T>)d).createProfile(); }
+
+    // The dialog a flow holds, not yet shown.
+    static Form DialogOf<T>(FlowProfileTemplate<T> flow) where T : ProfileTemplate { return (Form)typeof(FlowProfileTemplate<T>).GetField("dialog", ANY).GetValue(flow); }
+
+    // Runs the flow's dialog modally; fill runs once it is shown, then OK is pressed.
+    static T RunFlow<T>(FlowProfileTemplate<T> flow, Action<Form> fill) where T : ProfileTemplate
+    {
+        Form dialog = DialogOf(flow);
+        dialog.Shown += (s, e) => { fill(dialog); Ok(dialog); };
+        flow.run();
+        return flow.getCreatedProfile();
+    }
+
+    // Runs action, closing each program message box it opens; returns the texts shown in them.
+    static string Refusal(Action action)
+    {
+        string shown = "";
+        using (var timer = new Timer { Interval = 50 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogMessage").ToList())
+                {
+                    shown += string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            action();
+        }
+        return shown;
+    }
+
+    static string Msg(string key) { return Resource.getInstance().getMsg(key + "_MESSAGE"); }
+
+    [Fact]
+    public void SsidProfileIsCreatedThenEditedThroughItsFlow()
+    {
+        SecurityProfile security = new SecurityProfile();
+        security.setName("Sec1");
+        security.setModel(MODEL);
+        Resource.getInstance().getSecurityList().add(security);
+
+        SSIDProfile created = RunFlow(new FlowSSIDProfile(MODEL), d =>
+        {
+            Type(d, "txtName", "Office");
+            Type(d, "txtSSID", "Office Net");
+            ((CustomComboBox)C(d, "cboSecurity")).SelectedItem = "Sec1";
+            Type(d, "txtVlanID", "20");
+            Type(d, "txtRate", "20", 0);
+            ((CustomComboBox)C(d, "cboRateUnit", 0)).SelectedIndex = 1;
+            Check(d, "chkSchedule");
+            Check(d, "chkDayActive", 0);
+            Type(d, "txtDayStart", "8:00", 0);
+            Type(d, "txtDayEnd", "17:30", 0);
+        });
+        Assert.Equal(new object[] { "Office", MODEL, "Office Net", "Sec1", SSIDProfile.DISABLE, 20 },
+            new object[] { created.getName(), created.getModel(), created.getSSID(), created.getSecurityProfile(), created.getMACFilteringProfile(), created.getVlanID() });
+        var up = created.getTraffic(SSIDProfile.trafficRate.RATE_IF.IF_UP);
+        Assert.True(up.Visible && up.Trans == 20 && up.Unit == SSIDProfile.trafficRate.RATE_UNIT.MBPS_RATE);
+        Assert.False(created.getTraffic(SSIDProfile.trafficRate.RATE_IF.IF_DOWN).Visible);
+        Assert.True(created.IsOnSchedule() && created[0].Visible && created[0].Active && created[0].End.Hour == 17 && created[0].End.Minute == 30);
+        Assert.False(created[1].Visible);
+        Resource.getInstance().getSSIDList().add(created);
+
+        // Editing shows the stored values and keeps its own name without a "name in use" refusal.
+        SSIDProfile edited = RunFlow(new FlowSSIDProfile(Resource.getInstance().getSSIDList().getProfile("Office", MODEL)), d =>
+        {
+            Assert.Equal(new[] { "Office", "08:00", "20" }, new[] { Text(d, "txtName"), Text(d, "txtDayStart", 0), Text(d, "txtRate", 0) });
+            Assert.Equal("Sec1", ((CustomComboBox)C(d, "cboSecurity")).SelectedItem);
+            Type(d, "txtSSID", "Office 2");
+        });
+        Assert.Equal(new object[] { "Office", "Office 2", "Sec1", 20, true }, new object[] { edited.getName(), edited.getSSID(), edited.getSecurityProfile(), edited.getVlanID(), edited[0].Active });
+        Assert.True(Resource.getInstance().getSSIDList().update("Office", edited, MODEL));
+    }
+
+    [Fact]
+    public void EmptyNameIsRefused()
+    {
+        using (Form d = DialogOf(new FlowL2IsolationProfile(MODEL)))
+        {
+            Assert.Contains(Msg("IDS_MSG_DLG_L2ISOLATION_PROF_BTN_OK_EMPTYPROFILE"), Refusal(() => Ok(d)));
+            Assert.Null(Created<L2IsolationProfile>(d));
+        }
+    }
+
+    [Fact]
+    public void NameInUseIsRefusedAndBadAddressIsRefused()
+    {
+        RADIUSProfile used = new RADIUSProfile();
+        used.setName("Radius1");
+        used.setModel(MODEL);
+        Resource.getInstance().getRADIUSList().add(used);
+
+        using (Form d = DialogOf(new FlowRadiusProfile(MODEL)))
+        {
+            Type(d, "txtName", "Radius1");
+            Assert.Contains(Msg("IDS_MSG_DLG_RADIUS_PROF_BTN_OK_EXISTEDPROFILE"), Refusal(() => Ok(d)));
+            Type(d, "txtName", "Radius2");
+            Type(d, "txtAddress", "1.2.3.x", 1);
+            Assert.Contains(Msg("IDS_MSG_DLG_RADIUS_PROF_BTN_OK_ADDRESS"), Refusal(() => Ok(d)));
+            Assert.Null(Created<RADIUSProfile>(d));
+            Type(d, "txtAddress", "1.2.3.4", 1);
+            Assert.Equal("", Refusal(() => Ok(d)));
+            Assert.Equal("1.2.3.4", Created<RADIUSProfile>(d).getSecondaryServerAddress());
+        }
+    }
+
+    [Fact]
+    public void BadMacIsRefusedAndHyphensBecomeColons()
+    {
+        DataGridView grid = new DataGridView();
+        grid.Columns.Add("a", "a"); grid.Columns.Add("b", "b"); grid.Columns.Add("mac", "mac");
+        DataGridViewRow row = grid.Rows[grid.Rows.Add(false, 0, "00:00:00:00:00:00")];
+        using (Form d = (Form)Activator.CreateInstance(typeof(Resource).Assembly.GetType("ZENVIVIK.DialogMACInput"), row))
+        {
+            Type(d, "txtMac", "00:11:22:33:44");
+            Assert.Contains(Msg("IDS_MSG_DLG_MAC_INPUT_BTN_OK_INVALID_MAC"), Refusal(() => Ok(d)));
+            Assert.Equal("00:00:00:00:00:00", row.Cells[2].Value);
+            Type(d, "txtMac", "aa-BB-01-02-03-04");
+            Ok(d);
+            Assert.Equal("aa:BB:01:02:03:04", row.Cells[2].Value);
+        }
+    }
+}

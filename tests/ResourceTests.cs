@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+using ZENVIVIK;
+
+// Resource is a process-wide singleton: each test here starts from no instance and leaves none.
+// The shipped config.cfg and language files are copied beside the tests; the program reads them
+// relative to the working folder.
+[Collection("Resource")]
+public class ResourceTests : IDisposable
+{
+    private readonly string oldDir = Environment.CurrentDirectory;
+
+    public ResourceTests()
+    {
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        Reset();
+    }
+
+    public void Dispose()
+    {
+        Reset();
+        Environment.CurrentDirectory = oldDir;
+    }
+
+    private static void Reset()
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        typeof(Resource).GetField("instance", flags).SetValue(null, null);
+        typeof(Resource).GetField("_init", flags).SetValue(null, false);
+    }
+
+    [Fact]
+    public void InitializesFromShippedFiles()
+    {
+        Assert.True(Resource.initialize("config.cfg"));
+        Resource res = Resource.getInstance();
+        Assert.Equal("en-US", res.getCulture());
+        Assert.Equal("English", res.getLanguage());
+        Assert.True(res.isSupportedModel("LabAP3"));
+        Assert.False(res.isSupportL2Isolate("LabAP1"));
+    }
+
+    [Theory]
+    [InlineData("SNMPV2_GET_COMMUNITY=", "SNMPV2_GET_COMMUNITY")]
+    [InlineData("SHOW_HINT_CONFIG_LabAP2=778", "SHOW_HINT_CONFIG_LabAP2")]
+    public void BrokenLineFailsAndIsNamed(string line, string errorLine)
+    {
+        string key = line.Substring(0, line.IndexOf('=') + 1);
+        string cfg = Path.Combine(Path.GetTempPath(), "resource-" + Guid.NewGuid().ToString("N") + ".cfg");
+        File.WriteAllLines(cfg, File.ReadAllLines("config.cfg").Select(l => l.StartsWith(key) ? line : l));
+
+        Assert.False(Resource.initialize(cfg));
+        Assert.Equal(errorLine, Resource.ERROR_LINE);
+        Assert.False(Resource.hasBeenInitialized());
+    }
+}
