@@ -3,8 +3,9 @@
 # (10.77.41.1/24, the adapter SELECTED_NIC names), and starts the simulated APs in it (built with the
 # solution; this script builds nothing):
 #   10.77.41.11 LabAP1 (INI)   10.77.41.12 LabAP2 (CLI)   10.77.41.13 LabAP3 (XML)
-# FTP login: $AP_USER / $AP_PASSWORD (default admin / 1234). Log: /tmp/zap-aps.log. Stop with stop-aps.sh.
-# Needs root and iproute2. Returns when the APs answer.
+# FTP login: $AP_USER / $AP_PASSWORD (default admin / 1234). Other settings: $AP_CONFIG (the program's
+# config.cfg), $AP_EXE (else the newest build, under /tmp/build.$BUILD_SLOT when BUILD_SLOT is set).
+# Log: /tmp/zap-aps.log. Needs root and iproute2. Returns when the APs answer; stop them with stop-aps.sh.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 slot=${BUILD_SLOT:+/tmp/build.$BUILD_SLOT/AccessPoint/bin}
