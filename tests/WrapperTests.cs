@@ -26,14 +26,29 @@ public class WrapperTests
             "SELECTED_NIC=none", "AP_WEB_PORT=80", "[end]" };
         File.WriteAllLines(cfg, lines);
 
-        Assert.True(Resource.initialize(cfg));
-        Resource res = Resource.getInstance();
-        Assert.Equal("v2", res.getValue("SNMPV2_GET_COMMUNITY"));
-        Assert.Equal(80, res.getWebPort());
-        Assert.True(res.setWebPort(8080));
+        ResetResource();
+        try
+        {
+            Assert.True(Resource.initialize(cfg));
+            Resource res = Resource.getInstance();
+            Assert.Equal("v2", res.getValue("SNMPV2_GET_COMMUNITY"));
+            Assert.Equal(80, res.getWebPort());
+            Assert.True(res.setWebPort(8080));
+        }
+        finally
+        {
+            ResetResource();
+        }
 
         lines[7] = "AP_WEB_PORT=8080";
         Assert.Equal(lines, File.ReadAllLines(cfg));
+    }
+
+    private static void ResetResource()
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        typeof(Resource).GetField("instance", flags).SetValue(null, null);
+        typeof(Resource).GetField("_init", flags).SetValue(null, false);
     }
 
     [Fact]

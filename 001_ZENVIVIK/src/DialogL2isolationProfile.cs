@@ -54,7 +54,9 @@ namespace ZENVIVIK
             this.dgvMacAddress.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             TextBoxColumn macCol = new TextBoxColumn();
             macCol.HeaderText = resource.getMsg("IDS_DLG_MACFILTER_PROF_DGV_MACFILTER_ADDRESS_MAC_COL");
-            this.dgvMacAddress.Columns.AddRange(new DataGridViewColumn[] { new CheckBoxColumn(), new OrdinalColumn(), macCol, new ScrollColumn() });
+            OrdinalColumn order = new OrdinalColumn();
+            order.HeaderText = "#";
+            this.dgvMacAddress.Columns.AddRange(new DataGridViewColumn[] { new CheckBoxColumn(), order, macCol, new ScrollColumn() });
             this.dgvMacAddress.Location = new Point(27, 124);
             this.dgvMacAddress.Size = new Size(330, 308);
             this.dgvMacAddress.CellMouseUp += (sender, e) => this.updateButtonState();

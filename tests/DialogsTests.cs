@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Xunit;
+using ZENVIVIK;
+
+// The apply-configuration and wrong-credential dialogs, driven through their controls while the
+// program's jobs run against the access-point stand-in (start-aps.sh: run as root, under xvfb-run).
+[Collection("Resource")]
+public class DialogsTests : IDisposable
+{
+    const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12";
+    readonly string oldDir = Environment.CurrentDirectory;
+
+    public DialogsTests()
+    {
+        Reset();
+        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(cfg);
+        // The jobs download into the working folder.
+        Environment.CurrentDirectory = cfg;
+        cfg = Path.Combine(cfg, "config.cfg");
+        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
+            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        Assert.Equal(0, Script("start-aps.sh"));
+        Assert.True(Resource.initialize(cfg));
+    }
+
+    public void Dispose()
+    {
+        Script("stop-aps.sh");
+        Reset();
+        Environment.CurrentDirectory = oldDir;
+    }
+
+    static void Reset()
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        typeof(Resource).GetField("instance", flags).SetValue(null, null);
+        typeof(Resource).GetField("_init", flags).SetValue(null, false);
+    }
+
+    static int Script(string name, [CallerFilePath] string file = "")
+    {
+        var info = new ProcessStartInfo("bash", Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "stubs", "AccessPoint", name)) { UseShellExecute = false };
+        info.EnvironmentVariables["AP_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessPoint.exe");
+        using (Process p = Process.Start(info))
+        {
+            p.WaitForExit();
+            return p.ExitCode;
+        }
+    }
+
+    static wrapper.AP Ap(string ip, string model, string password)
+    {
+        wrapper.AP ap = new wrapper.AP(model, model, ip, "02:5A:50:00:00:00", "V5.30(LAB.0)", "");
+        ap.setSupportChannel1("1,2,3,4,5,6,7,8,9,10,11");
+        ap.setSupportChannel2("36,40,44,48");
+        ap.setUsername("admin");
+        ap.setPassword(password);
+        Resource.getInstance().getAPList().Add(ap);
+        return ap;
+    }
+
+    static T Find<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+    // Runs job while a timer hands each program dialog it opens (on any thread) to handle once.
+    static void Drive(Action job, Action<Form> handle)
+    {
+        var seen = new HashSet<Form>();
+        using (var timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && seen.Add(f))
+                        f.BeginInvoke(new Action(() => handle(f)));
+            };
+            timer.Start();
+            job();
+        }
+    }
+
+    static void Login(Form f, string password)
+    {
+        // A CustomTextbox holds its TextBox as the first child.
+        Find<Control>(f, "txtUsername").Controls[0].Text = "admin";
+        Find<Control>(f, "txtPassword").Controls[0].Text = password;
+        Find<Button>(f, "btnOk").PerformClick();
+    }
+
+    [Fact]
+    public void ApplyConfigurationSetsPickedProfileAndChannels()
+    {
+        wrapper.AP ap = Ap(LabAP2, "LabAP2", "1234");
+        new FlowCopyProfile(new List<wrapper.AP> { ap }).run();
+        string profile = Resource.getInstance().getSSIDList().getProfilesByModel("LabAP2")[0].getName();
+        var statuses = new List<string>();
+
+        Type job = typeof(Resource).Assembly.GetType("ZENVIVIK.UtilUpdateConfigFile");
+        Drive(() => job.GetMethod("run").Invoke(Activator.CreateInstance(job, new List<wrapper.AP> { ap }, "LabAP2"), null), f =>
+        {
+            if (f.GetType().Name == "DialogApplyConfiguration")
+            {
+                Find<CustomPlainComboBox>(f, "cboSSID1_1").SelectedItem = profile;
+                Find<CustomPlainComboBox>(f, "cboChannel1").SelectedItem = "11";
+                Find<CustomPlainComboBox>(f, "cboChannel2").SelectedItem = "40";
+                Find<Button>(f, "btnOk").PerformClick();
+            }
+            else if (f.GetType().Name == "DialogApplyConfigurationProgress")
+            {
+                var done = new Timer { Interval = 200 };
+                done.Tick += (s, e) =>
+                {
+                    if (!Find<Button>(f, "btnDone").Enabled) return;
+                    done.Stop();
+                    foreach (DataGridViewRow row in Find<CustomDataGridView>(f, "dgvApplyConfigurationList").Rows)
+                        statuses.Add(row.Cells["StatusCol"].Value as string);
+                    f.Close();
+                };
+                done.Start();
+            }
+        });
+
+        Assert.Equal(new[] { Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS") }, statuses);
+        // Read back from the AP after its reboot.
+        Assert.Equal("11/40", ap.getChannel());
+    }
+
+    [Theory]
+    [InlineData("btnRetry", 4, true)]
+    [InlineData("btnRemove", 3, false)]
+    public void RefusedLoginsBringWrongCredentialDialogWhoseChoiceTheJobFollows(string choice, int prompts, bool imported)
+    {
+        wrapper.AP ap = Ap(LabAP1, "LabAP1", "wrong");
+        int shown = 0, wrong = 0;
+        var flow = new FlowCopyProfile(new List<wrapper.AP> { ap });
+
+        Drive(flow.run, f =>
+        {
+            if (f.GetType().Name == "DialogCredential")
+                Login(f, ++shown > 3 ? "1234" : "bad");
+            else if (f.GetType().Name == "DialogCredentialWrong")
+                // Skip ends the job should the dialog come back.
+                Find<Button>(f, ++wrong > 1 ? "btnSkip" : choice).PerformClick();
+        });
+
+        Assert.Equal(new[] { prompts, 1 }, new[] { shown, wrong });
+        Assert.Equal(imported, flow.isSuccess());
+        // Retry keeps the AP; remove drops it from the AP list.
+        Assert.Equal(imported, Resource.getInstance().getAPList().Contains(ap));
+    }
+}
