@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -30,6 +29,8 @@ namespace ZENVIVIK
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.DoubleBuffered = true;
             this.BackColor = Color.White;
+            // Sized before the anchored panel is added, so the panel keeps its bottom margin.
+            this.Size = new Size(832, 498);
 
             pnlBorder = new CustomPanel();
             pnlBorder.Location = new Point(0, 0);
@@ -70,16 +71,14 @@ namespace ZENVIVIK
             pnlBorder.Controls.Add(lblTitle);
             pnlBorder.Controls.Add(lblFirstLine);
             this.Controls.Add(pnlBorder);
-            this.Size = new Size(832, 498);
+            // The icon and both lines stay centred whenever the tab resizes the control.
+            centerContent();
+            this.Resize += (sender, e) => centerContent();
         }
         #endregion
 
-        /// <summary>
-        /// Keeps the icon and both lines centred whenever the tab resizes the control.
-        /// </summary>
-        protected override void OnResize(EventArgs e)
+        private void centerContent()
         {
-            base.OnResize(e);
             picWarning.Left = (pnlBorder.Width - picWarning.Width) / 2;
             lblTitle.Left = (pnlBorder.Width - lblTitle.LabelSize.Width) / 2;
             lblFirstLine.Left = (pnlBorder.Width - lblFirstLine.LabelSize.Width) / 2;

@@ -61,6 +61,23 @@ namespace ZENVIVIK
         }
 
         /// <summary>
+        /// Mono's DataGridView does not lay out its child controls by their anchors, so the bar
+        /// keeps its right and bottom distances to the grid itself, as the grid's anchor asks.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            Control grid = Parent;
+            if (grid == null) return;
+            int rightGap = grid.Width - Right;
+            int bottomGap = grid.Height - Bottom;
+            grid.SizeChanged += (sender, args) =>
+            {
+                Bounds = new Rectangle(grid.Width - rightGap - Width, Top, Width, grid.Height - bottomGap - Top);
+            };
+        }
+
+        /// <summary>
         /// The thumb takes LargeChange rows out of all rows, e.g. 8 of 20 rows (Maximum 12) on a
         /// 266 pixel track gives 266 * 8 / 20 = 106 pixels.
         /// </summary>

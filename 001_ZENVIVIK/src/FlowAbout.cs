@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ZENVIVIK
@@ -11,7 +12,7 @@ namespace ZENVIVIK
         public void run()
         {
             Resource r = Resource.getInstance();
-            ZACMessageBox.Show(r.getMsg("IDS_DLG_ABOUT_LBL_VERSION", "") + " " + Application.ProductVersion + Environment.NewLine + r.getMsg("IDS_MAINSCREEN_COPYRIGHT", ""),
+            ZACMessageBox.Show(r.getMsg("IDS_DLG_ABOUT_LBL_VERSION", "") + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3) + Environment.NewLine + r.getMsg("IDS_MAINSCREEN_COPYRIGHT", ""),
                 Application.ProductName,
                 r.getMsg("IDS_MAINSCREEN_TOOLTIP_ABOUT_TITLE", ""),
                 MessageDialogButton.OK, MessageDialogIcon.Information);
