@@ -7,19 +7,29 @@ using Xunit;
 using ZENVIVIK;
 
 // The edit-profile dialogs, driven through their controls and OK handler (forms: run under xvfb-run).
-public class ProfileDialogTests
+// Resource is a process-wide singleton: each test starts from a fresh one on the shipped files.
+[Collection("Resource")]
+public class ProfileDialogTests : IDisposable
 {
     const string MODEL = "ProfileTestAP";
     const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance;
 
     public ProfileDialogTests()
     {
-        if (Resource.hasBeenInitialized()) return;
+        Reset();
         // The config.cfg and language file shipped beside the program, the language file named by its full path.
-        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "profiles-test-config.cfg");
+        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "profiles-" + Guid.NewGuid().ToString("N") + ".cfg");
         File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
             ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
-        Resource.initialize(cfg);
+        Assert.True(Resource.initialize(cfg));
+    }
+
+    public void Dispose() { Reset(); }
+
+    static void Reset()
+    {
+        typeof(Resource).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(Resource).GetField("_init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
     }
 
     static Control C(object o, string field, int index = -1)
@@ -66,7 +76,7 @@ public class ProfileDialogTests
         return shown;
     }
 
-    static string Msg(string key) { return Resource.getInstance().getMsg(key + "_MESSAGE"); }
+    static string Msg(string key) { string msg = Resource.getInstance().getMsg(key + "_MESSAGE"); Assert.NotEmpty(msg); return msg; }
 
     [Fact]
     public void SsidProfileIsCreatedThenEditedThroughItsFlow()

@@ -102,7 +102,7 @@ namespace ZENVIVIK
             lblTitle.MaximumSize = new Size(245, 16);
             lblTitle.Name = "lblTitle";
 
-            lblMessage.AutoSize = true;
+            // Not AutoSize: CustomLabel then sizes itself to the wrapped text when painted.
             lblMessage.Location = new Point(128, 82);
             lblMessage.MaximumSize = new Size(223, 0);
             lblMessage.Name = "lblMessage";
