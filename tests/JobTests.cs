@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZENVIVIK;
+
+// The program's jobs (copy profiles, save/load .zac, backup, firmware upgrade, web) run through their
+// flows against the access-point stand-in (start-aps.sh: run as root, under xvfb-run); a timer answers
+// the dialogs each job opens.
+[Collection("Resource")]
+public class JobTests : IDisposable
+{
+    const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12", LabAP3 = "10.77.41.13";
+    readonly string oldDir = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), "jobs-" + Guid.NewGuid().ToString("N"));
+
+    public JobTests()
+    {
+        Reset();
+        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(dir, "config.cfg");
+        Directory.CreateDirectory(dir);
+        // The jobs download into the working folder.
+        Environment.CurrentDirectory = dir;
+        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
+            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        Assert.Equal(0, Script("start-aps.sh"));
+        Assert.True(Resource.initialize(cfg));
+    }
+
+    public void Dispose()
+    {
+        Script("stop-aps.sh");
+        Reset();
+        Environment.CurrentDirectory = oldDir;
+        Directory.Delete(dir, true);
+    }
+
+    static void Reset()
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        typeof(Resource).GetField("instance", flags).SetValue(null, null);
+        typeof(Resource).GetField("_init", flags).SetValue(null, false);
+    }
+
+    static int Script(string name, [CallerFilePath] string file = "")
+    {
+        var info = new ProcessStartInfo("bash", Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "stubs", "AccessPoint", name)) { UseShellExecute = false };
+        info.EnvironmentVariables["AP_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessPoint.exe");
+        using (Process p = Process.Start(info))
+        {
+            p.WaitForExit();
+            return p.ExitCode;
+        }
+    }
+
+    static List<wrapper.AP> Aps(params string[] ips)
+    {
+        return ips.Select(ip =>
+        {
+            string model = "LabAP" + ip.Last();
+            wrapper.AP ap = new wrapper.AP(model, model, ip, "02:5A:50:00:00:0" + ip.Last(), "V5.30(LAB.0)", "");
+            ap.setUsername("admin");
+            ap.setPassword("1234");
+            Resource.getInstance().getAPList().Add(ap);
+            return ap;
+        }).ToList();
+    }
+
+    static T Find<T>(Control f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+    // The flows and dialogs are internal to the program.
+    static object Flow(string type, params object[] args) { return Activator.CreateInstance(typeof(Resource).Assembly.GetType("ZENVIVIK." + type), args); }
+
+    static Action Run(object flow) { return () => flow.GetType().GetMethod("run").Invoke(flow, null); }
+
+    static bool Success(object flow) { return (bool)flow.GetType().GetMethod("isSuccess").Invoke(flow, null); }
+
+    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+    // Runs job while a timer hands each dialog it opens (on any thread) to handle once.
+    static void Drive(Action job, Action<Form> handle)
+    {
+        var seen = new HashSet<Form>();
+        using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && seen.Add(f))
+                        f.BeginInvoke(new Action(() => handle(f)));
+            };
+            timer.Start();
+            job();
+        }
+    }
+
+    // Answers a file dialog (Mono draws it as a form): types the path and presses Open/Save.
+    static void PickFile(Form f, string path)
+    {
+        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+        All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+    }
+
+    // Presses start, then closes the dialog once its Done button comes back.
+    static void StartAndClose(Form f, string start, string done)
+    {
+        Find<Button>(f, start).PerformClick();
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            if (!Find<Button>(f, done).Enabled) return;
+            timer.Stop();
+            f.Close();
+        };
+        timer.Start();
+    }
+
+    [Fact]
+    public void CopyProfilesBringsProfilesOfEachFileFormat()
+    {
+        var flow = new FlowCopyProfile(Aps(LabAP1, LabAP2, LabAP3));
+        flow.run();
+
+        Assert.True(flow.isSuccess());
+        foreach (string model in new[] { "LabAP1", "LabAP2", "LabAP3" })
+        {
+            SSIDProfile office = Resource.getInstance().getSSIDList().getProfilesByModel(model)[0];
+            Assert.Equal(new[] { "LabOffice", "Lab Office", "LabEnterprise", "LabAllow" },
+                new[] { office.getName(), office.getSSID(), office.getSecurityProfile(), office.getMACFilteringProfile() });
+        }
+    }
+
+    [Fact]
+    public void SavedProfilesLoadBackFromZacFile()
+    {
+        new FlowCopyProfile(Aps(LabAP2)).run();
+        ProfileList<SSIDProfile> ssids = Resource.getInstance().getSSIDList();
+        string zac = Path.Combine(dir, "profiles.zac");
+        Drive(Run(Flow("FlowFileSaving")), f => PickFile(f, zac));
+        ssids.remove("LabGuest", "LabAP2");
+
+        object load = Flow("FlowFileLoading");
+        // The current profiles are replaced once the user agrees.
+        Drive(Run(load), f => { if (f.GetType().Name == "DialogMessage") Find<Button>(f, "btnAccept").PerformClick(); else PickFile(f, zac); });
+
+        Assert.True(Success(load));
+        Assert.Equal(new[] { "LabOffice", "LabGuest" }, ssids.getProfilesByModel("LabAP2").Select(p => p.getName()));
+    }
+
+    [Fact]
+    public void BackupWritesEachApsConfigurationFile()
+    {
+        Drive(Run(Flow("FlowBackup", Aps(LabAP1, LabAP3))), f =>
+        {
+            // The location comes from a folder browser, which sets the text and the path.
+            Control location = Find<Control>(f, "txtBackupLocation");
+            location.GetType().GetProperty("TextTextBox").SetValue(location, dir);
+            f.GetType().GetField("path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, dir);
+            StartAndClose(f, "btnBackupStop", "btnCancelDone");
+        });
+
+        string day = DateTime.Now.ToString("yyyyMMdd");
+        Assert.Contains("AP_SSID_1=Lab Office", File.ReadAllText(Path.Combine(dir, "LabAP1_025A50000001_" + day, "ap.ini")));
+        Assert.Contains("\"Lab Office\"", File.ReadAllText(Path.Combine(dir, "LabAP3_025A50000003_" + day, "ap.xml")));
+    }
+
+    [Fact]
+    public void FirmwareUpgradeChangesTheVersionTheApReports()
+    {
+        wrapper.AP ap = Aps(LabAP3)[0];
+        string firmware = Path.Combine(dir, "new.bin");
+        // The stand-in takes the version from the first line of the file.
+        File.WriteAllText(firmware, "V5.40(LAB.1)\n");
+        Drive(Run(Flow("FlowUpgradeFirmware", new List<wrapper.AP> { ap })), f =>
+        {
+            if (f.GetType().Name == "DialogUpgradeFirmware")
+            {
+                Find<Button>(f, "btnBrowse").PerformClick();
+                StartAndClose(f, "btnUpgradeStop", "btnCancelDone");
+            }
+            else PickFile(f, firmware);
+        });
+
+        Assert.Equal("V5.40(LAB.1)", ap.getFirmwareVersion());
+    }
+
+    [Fact]
+    public void WebOpensEachApPageAtTheWebPort()
+    {
+        // No browser here: Mono runs the URL itself when a program of that path lies on PATH.
+        string opened = Path.Combine(dir, "opened"), page = Path.Combine(dir, "http:", LabAP1 + ":80");
+        Directory.CreateDirectory(Path.GetDirectoryName(page));
+        File.WriteAllText(page, "#!/bin/sh\necho \"$0\" > " + opened + "\n");
+        Process.Start("chmod", "+x " + page).WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+        object web = Flow("FlowWeb", Aps(LabAP1));
+        try { Run(web)(); } finally { Environment.SetEnvironmentVariable("PATH", path); }
+
+        Assert.True(Success(web));
+        for (int i = 0; i < 50 && !File.Exists(opened); i++) Thread.Sleep(100);
+        Assert.Equal(dir + "/http://" + LabAP1 + ":80", File.ReadAllText(opened).Trim());
+    }
+}
