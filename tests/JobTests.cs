@@ -121,6 +121,33 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void DiscoveryListsEachApOfTheRange()
+    {
+        var dialog = (Form)Flow("DialogAPDiscovering", LabAP1, LabAP3, 500);
+        Drive(() => { dialog.ShowDialog(); Console.Error.WriteLine("DBG shown"); }, f =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (!Find<Button>(f, "btnNext").Visible) return;
+                timer.Stop();
+                try {
+                Find<DataGridView>(f, "dgvDiscoveredAPs").SelectAll();
+                Console.Error.WriteLine("DBG selected " + Find<DataGridView>(f, "dgvDiscoveredAPs").SelectedRows.Count);
+                Find<Button>(f, "btnNext").Enabled = true; Find<Button>(f, "btnNext").PerformClick();
+                Console.Error.WriteLine("DBG after next " + f.Visible + " " + f.DialogResult + " " + f.Modal + " " + Application.OpenForms.Count + " max=" + Resource.getInstance().MAXIMUM_APs + " list=" + Resource.getInstance().getAPList().Count);
+                } catch (Exception ex) { Console.Error.WriteLine("DBG " + ex); f.Close(); }
+            };
+            timer.Start();
+        });
+
+        Console.Error.WriteLine("DBG driven");
+        var aps = ((List<wrapper.AP>)dialog.GetType().GetMethod("getRegisteredAPList").Invoke(dialog, null)).OrderBy(ap => ap.getIP()).ToList();
+        Assert.Equal(new[] { "LabAP1 6 02:5A:50:00:00:0B", "LabAP2 6/36 02:5A:50:00:00:0C", "LabAP3 11 02:5A:50:00:00:0D" },
+            aps.Select(ap => ap.getName() + " " + ap.getChannel() + " " + ap.getMAC()));
+    }
+
+    [Fact]
     public void CopyProfilesBringsProfilesOfEachFileFormat()
     {
         var flow = new FlowCopyProfile(Aps(LabAP1, LabAP2, LabAP3));
