@@ -124,24 +124,25 @@ public class JobTests : IDisposable
     public void DiscoveryListsEachApOfTheRange()
     {
         var dialog = (Form)Flow("DialogAPDiscovering", LabAP1, LabAP3, 500);
-        Drive(() => { dialog.ShowDialog(); Console.Error.WriteLine("DBG shown"); }, f =>
+        Drive(() => dialog.ShowDialog(), f =>
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
+                // Next shows once the scan ends and takes only rows whose check box was clicked.
                 if (!Find<Button>(f, "btnNext").Visible) return;
                 timer.Stop();
-                try {
-                Find<DataGridView>(f, "dgvDiscoveredAPs").SelectAll();
-                Console.Error.WriteLine("DBG selected " + Find<DataGridView>(f, "dgvDiscoveredAPs").SelectedRows.Count);
-                Find<Button>(f, "btnNext").Enabled = true; Find<Button>(f, "btnNext").PerformClick();
-                Console.Error.WriteLine("DBG after next " + f.Visible + " " + f.DialogResult + " " + f.Modal + " " + Application.OpenForms.Count + " max=" + Resource.getInstance().MAXIMUM_APs + " list=" + Resource.getInstance().getAPList().Count);
-                } catch (Exception ex) { Console.Error.WriteLine("DBG " + ex); f.Close(); }
+                var grid = Find<DataGridView>(f, "dgvDiscoveredAPs");
+                foreach (DataGridViewRow row in grid.Rows)
+                    typeof(DataGridView).GetMethod("OnCellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row.Index, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                Find<Button>(f, "btnNext").PerformClick();
+                // With nothing ticked the dialog stays open; closing lets the assert fail, not hang.
+                if (f.Visible) f.Close();
             };
             timer.Start();
         });
 
-        Console.Error.WriteLine("DBG driven");
         var aps = ((List<wrapper.AP>)dialog.GetType().GetMethod("getRegisteredAPList").Invoke(dialog, null)).OrderBy(ap => ap.getIP()).ToList();
         Assert.Equal(new[] { "LabAP1 6 02:5A:50:00:00:0B", "LabAP2 6/36 02:5A:50:00:00:0C", "LabAP3 11 02:5A:50:00:00:0D" },
             aps.Select(ap => ap.getName() + " " + ap.getChannel() + " " + ap.getMAC()));
