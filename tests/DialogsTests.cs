@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // The apply-configuration and wrong-credential dialogs, driven through their controls while the
 // program's jobs run against the access-point stand-in (start-aps.sh: run as root, under xvfb-run).
@@ -19,14 +16,13 @@ public class DialogsTests : IDisposable
 
     public DialogsTests()
     {
-        Reset();
-        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
+        ResetResource();
+        string cfg = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(cfg);
         // The jobs download into the working folder.
         Environment.CurrentDirectory = cfg;
         cfg = Path.Combine(cfg, "config.cfg");
-        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
-            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        ShippedConfig(cfg);
         Assert.Equal(0, Script("start-aps.sh"));
         Assert.True(Resource.initialize(cfg));
     }
@@ -34,26 +30,8 @@ public class DialogsTests : IDisposable
     public void Dispose()
     {
         Script("stop-aps.sh");
-        Reset();
+        ResetResource();
         Environment.CurrentDirectory = oldDir;
-    }
-
-    static void Reset()
-    {
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-        typeof(Resource).GetField("instance", flags).SetValue(null, null);
-        typeof(Resource).GetField("_init", flags).SetValue(null, false);
-    }
-
-    static int Script(string name, [CallerFilePath] string file = "")
-    {
-        var info = new ProcessStartInfo("bash", Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "stubs", "AccessPoint", name)) { UseShellExecute = false };
-        info.EnvironmentVariables["AP_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessPoint.exe");
-        using (Process p = Process.Start(info))
-        {
-            p.WaitForExit();
-            return p.ExitCode;
-        }
     }
 
     static wrapper.AP Ap(string ip, string model, string password)
@@ -65,25 +43,6 @@ public class DialogsTests : IDisposable
         ap.setPassword(password);
         Resource.getInstance().getAPList().Add(ap);
         return ap;
-    }
-
-    static T Find<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-
-    // Runs job while a timer hands each program dialog it opens (on any thread) to handle once.
-    static void Drive(Action job, Action<Form> handle)
-    {
-        var seen = new HashSet<Form>();
-        using (var timer = new Timer { Interval = 200 })
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && seen.Add(f))
-                        f.BeginInvoke(new Action(() => handle(f)));
-            };
-            timer.Start();
-            job();
-        }
     }
 
     static void Login(Form f, string password)

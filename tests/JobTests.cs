@@ -4,11 +4,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // The program's jobs (copy profiles, save/load .zac, backup, firmware upgrade, web) run through their
 // flows against the access-point stand-in (start-aps.sh: run as root, under xvfb-run); a timer answers
@@ -21,13 +21,12 @@ public class JobTests : IDisposable
 
     public JobTests()
     {
-        Reset();
-        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(dir, "config.cfg");
+        ResetResource();
+        string cfg = Path.Combine(dir, "config.cfg");
         Directory.CreateDirectory(dir);
         // The jobs download into the working folder.
         Environment.CurrentDirectory = dir;
-        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
-            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        ShippedConfig(cfg);
         Assert.Equal(0, Script("start-aps.sh"));
         Assert.True(Resource.initialize(cfg));
     }
@@ -35,27 +34,9 @@ public class JobTests : IDisposable
     public void Dispose()
     {
         Script("stop-aps.sh");
-        Reset();
+        ResetResource();
         Environment.CurrentDirectory = oldDir;
         Directory.Delete(dir, true);
-    }
-
-    static void Reset()
-    {
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-        typeof(Resource).GetField("instance", flags).SetValue(null, null);
-        typeof(Resource).GetField("_init", flags).SetValue(null, false);
-    }
-
-    static int Script(string name, [CallerFilePath] string file = "")
-    {
-        var info = new ProcessStartInfo("bash", Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "stubs", "AccessPoint", name)) { UseShellExecute = false };
-        info.EnvironmentVariables["AP_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessPoint.exe");
-        using (Process p = Process.Start(info))
-        {
-            p.WaitForExit();
-            return p.ExitCode;
-        }
     }
 
     static List<wrapper.AP> Aps(params string[] ips)
@@ -71,8 +52,6 @@ public class JobTests : IDisposable
         }).ToList();
     }
 
-    static T Find<T>(Control f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-
     // The flows and dialogs are internal to the program.
     static object Flow(string type, params object[] args) { return Activator.CreateInstance(typeof(Resource).Assembly.GetType("ZENVIVIK." + type), args); }
 
@@ -81,23 +60,6 @@ public class JobTests : IDisposable
     static bool Success(object flow) { return (bool)flow.GetType().GetMethod("isSuccess").Invoke(flow, null); }
 
     static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-    // Runs job while a timer hands each dialog it opens (on any thread) to handle once.
-    static void Drive(Action job, Action<Form> handle)
-    {
-        var seen = new HashSet<Form>();
-        using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && seen.Add(f))
-                        f.BeginInvoke(new Action(() => handle(f)));
-            };
-            timer.Start();
-            job();
-        }
-    }
 
     // Answers a file dialog (Mono draws it as a form): types the path and presses Open/Save.
     static void PickFile(Form f, string path)

@@ -3,12 +3,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using SnmpSharpNet;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // The outside libraries (stubs/SnmpSharpNet, stubs/System.Net.FtpClient) as the program joins them:
 // SNMP GETs through its BoundUdpTarget, the FTP upload through its UtilFTP.
@@ -21,16 +21,7 @@ public class LibsTests
     {
         // BoundUdpTarget and UtilFTP ask Resource for the chosen adapter.
         if (!Resource.hasBeenInitialized())
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "libs-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "en-US.cfg"), new[] { "IDS_LANGUAGE_NAME=English" });
-            File.WriteAllLines(Path.Combine(dir, "config.cfg"), new[] {
-                "DEFAULT_LANGUAGE_FILE=" + Path.Combine(dir, "en-US.cfg"), "DEFAULT_COMMUNITY_STRING=public",
-                "SNMPV1_GET_COMMUNITY=public", "SNMPV2_GET_COMMUNITY=public", "MAXIMUM_APS_NUMBER=32",
-                "SELECTED_NIC=none", "AP_WEB_PORT=80" });
-            Resource.initialize(Path.Combine(dir, "config.cfg"));
-        }
+            Resource.initialize(MinimalConfig("libs-"));
     }
 
     /// <summary>A loopback agent that answers GETs of one SNMP version only (0 = v1, 1 = v2c).</summary>
@@ -133,8 +124,6 @@ public class LibsTests
             }
         }
     }
-
-    static string Repo([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
 
     [Fact]
     public void User32CallOfMainReachesTheStandIn()

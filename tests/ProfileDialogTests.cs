@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // The edit-profile dialogs, driven through their controls and OK handler (forms: run under xvfb-run).
 // Resource is a process-wide singleton: each test starts from a fresh one on the shipped files.
@@ -16,21 +17,13 @@ public class ProfileDialogTests : IDisposable
 
     public ProfileDialogTests()
     {
-        Reset();
-        // The config.cfg and language file shipped beside the program, the language file named by its full path.
-        string app = AppDomain.CurrentDomain.BaseDirectory, cfg = Path.Combine(Path.GetTempPath(), "profiles-" + Guid.NewGuid().ToString("N") + ".cfg");
-        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
-            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        ResetResource();
+        string cfg = Path.Combine(Path.GetTempPath(), "profiles-" + Guid.NewGuid().ToString("N") + ".cfg");
+        ShippedConfig(cfg);
         Assert.True(Resource.initialize(cfg));
     }
 
-    public void Dispose() { Reset(); }
-
-    static void Reset()
-    {
-        typeof(Resource).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        typeof(Resource).GetField("_init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-    }
+    public void Dispose() { ResetResource(); }
 
     static Control C(object o, string field, int index = -1)
     {

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // Resource is a process-wide singleton: each test here starts from no instance and leaves none.
 // The shipped config.cfg and language files are copied beside the tests; the program reads them
@@ -16,20 +16,13 @@ public class ResourceTests : IDisposable
     public ResourceTests()
     {
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-        Reset();
+        ResetResource();
     }
 
     public void Dispose()
     {
-        Reset();
+        ResetResource();
         Environment.CurrentDirectory = oldDir;
-    }
-
-    private static void Reset()
-    {
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-        typeof(Resource).GetField("instance", flags).SetValue(null, null);
-        typeof(Resource).GetField("_init", flags).SetValue(null, false);
     }
 
     [Fact]

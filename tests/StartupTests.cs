@@ -1,9 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // Resource is a process-wide singleton: tests that initialize it share this collection.
 [Collection("Resource")]
@@ -20,16 +20,7 @@ public class StartupTests
     public void ChosenAdapterIsStoredAsSelectedNic()
     {
         if (!Resource.hasBeenInitialized())
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "startup-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "en-US.cfg"), new[] { "IDS_LANGUAGE_NAME=English" });
-            File.WriteAllLines(Path.Combine(dir, "config.cfg"), new[] {
-                "DEFAULT_LANGUAGE_FILE=" + Path.Combine(dir, "en-US.cfg"), "DEFAULT_COMMUNITY_STRING=public",
-                "SNMPV1_GET_COMMUNITY=public", "SNMPV2_GET_COMMUNITY=public", "MAXIMUM_APS_NUMBER=32",
-                "SELECTED_NIC=none", "AP_WEB_PORT=80" });
-            Assert.True(Resource.initialize(Path.Combine(dir, "config.cfg")));
-        }
+            Assert.True(Resource.initialize(MinimalConfig("startup-")));
         Resource res = Resource.getInstance();
         res.updateConfigValue("SELECTED_NIC", "none");
 

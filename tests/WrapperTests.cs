@@ -7,6 +7,7 @@ using System.Runtime.Serialization;
 using wrapper;
 using Xunit;
 using ZENVIVIK;
+using static TestSupport;
 
 // Resource is a process-wide singleton: tests that initialize it share this collection.
 [Collection("Resource")]
@@ -42,13 +43,6 @@ public class WrapperTests
 
         lines[7] = "AP_WEB_PORT=8080";
         Assert.Equal(lines, File.ReadAllLines(cfg));
-    }
-
-    private static void ResetResource()
-    {
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
-        typeof(Resource).GetField("instance", flags).SetValue(null, null);
-        typeof(Resource).GetField("_init", flags).SetValue(null, false);
     }
 
     [Fact]

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using ZENVIVIK;
+
+// Helpers the test classes share.
+static class TestSupport
+{
+    // Resource is a process-wide singleton: drops it so the next initialize starts fresh.
+    public static void ResetResource()
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+        typeof(Resource).GetField("instance", flags).SetValue(null, null);
+        typeof(Resource).GetField("_init", flags).SetValue(null, false);
+    }
+
+    // Writes the config.cfg shipped beside the program to cfg, the language file named by its full path.
+    public static void ShippedConfig(string cfg)
+    {
+        string app = AppDomain.CurrentDomain.BaseDirectory;
+        File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
+            ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+    }
+
+    // Writes a minimal config.cfg and language file into a new temp folder; returns the config path.
+    public static string MinimalConfig(string prefix)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllLines(Path.Combine(dir, "en-US.cfg"), new[] { "IDS_LANGUAGE_NAME=English" });
+        File.WriteAllLines(Path.Combine(dir, "config.cfg"), new[] {
+            "DEFAULT_LANGUAGE_FILE=" + Path.Combine(dir, "en-US.cfg"), "DEFAULT_COMMUNITY_STRING=public",
+            "SNMPV1_GET_COMMUNITY=public", "SNMPV2_GET_COMMUNITY=public", "MAXIMUM_APS_NUMBER=32",
+            "SELECTED_NIC=none", "AP_WEB_PORT=80" });
+        return Path.Combine(dir, "config.cfg");
+    }
+
+    public static string Repo([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
+
+    // Runs stubs/AccessPoint/start-aps.sh or stop-aps.sh; returns its exit code.
+    public static int Script(string name)
+    {
+        var info = new ProcessStartInfo("bash", Path.Combine(Repo(), "stubs", "AccessPoint", name)) { UseShellExecute = false };
+        info.EnvironmentVariables["AP_EXE"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AccessPoint.exe");
+        using (Process p = Process.Start(info))
+        {
+            p.WaitForExit();
+            return p.ExitCode;
+        }
+    }
+
+    public static T Find<T>(Control f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
+
+    // Runs job while a timer hands each dialog it opens (on any thread) to handle once.
+    public static void Drive(Action job, Action<Form> handle)
+    {
+        var seen = new HashSet<Form>();
+        using (var timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && seen.Add(f))
+                        f.BeginInvoke(new Action(() => handle(f)));
+            };
+            timer.Start();
+            job();
+        }
+    }
+}
