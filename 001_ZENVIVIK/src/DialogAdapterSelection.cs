@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Net;
 using System.Net.NetworkInformation;
-using System.Net.Sockets;
 using System.Windows.Forms;
 
 namespace ZENVIVIK
@@ -50,24 +48,9 @@ namespace ZENVIVIK
 
         private void DialogAdapterSelection_Load(object sender, EventArgs e)
         {
-            // The same adapters as in DialogLanguage: up, not loopback, with a non-loopback IPv4
-            // address; the first one is preselected.
+            // The same adapters as in DialogLanguage; the first one is preselected.
             cboAdapter.Items.Clear();
-            foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces())
-            {
-                if (!n.NetworkInterfaceType.HasFlag(NetworkInterfaceType.Loopback) &&
-                    n.OperationalStatus.HasFlag(OperationalStatus.Up))
-                {
-                    foreach (UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses)
-                    {
-                        if (ip.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip.Address))
-                        {
-                            cboAdapter.Items.Add(new NetworkInterfaceOption(n));
-                            break;
-                        }
-                    }
-                }
-            }
+            cboAdapter.Items.AddRange(NetworkInterfaceOption.getUsableOptions().ToArray());
 
             if (cboAdapter.Items.Count > 0)
             {
