@@ -11,7 +11,7 @@ using static TestSupport;
 [Collection("Resource")]
 public class DialogsTests : IDisposable
 {
-    const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12";
+    const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12", LabAP3 = "10.77.41.13";
     readonly string oldDir = Environment.CurrentDirectory;
 
     public DialogsTests()
@@ -53,22 +53,25 @@ public class DialogsTests : IDisposable
         Find<Button>(f, "btnOk").PerformClick();
     }
 
-    [Fact]
-    public void ApplyConfigurationSetsPickedProfileAndChannels()
+    // LabAP2 keeps a CLI configuration file, LabAP3 an XML one with a single radio.
+    [Theory]
+    [InlineData(LabAP2, "LabAP2", "11", "40", "11/40")]
+    [InlineData(LabAP3, "LabAP3", "5", null, "5")]
+    public void ApplyConfigurationSetsPickedProfileAndChannels(string ip, string model, string channel1, string channel2, string channels)
     {
-        wrapper.AP ap = Ap(LabAP2, "LabAP2", "1234");
+        wrapper.AP ap = Ap(ip, model, "1234");
         new FlowCopyProfile(new List<wrapper.AP> { ap }).run();
-        string profile = Resource.getInstance().getSSIDList().getProfilesByModel("LabAP2")[0].getName();
+        string profile = Resource.getInstance().getSSIDList().getProfilesByModel(model)[0].getName();
         var statuses = new List<string>();
 
         Type job = typeof(Resource).Assembly.GetType("ZENVIVIK.UtilUpdateConfigFile");
-        Drive(() => job.GetMethod("run").Invoke(Activator.CreateInstance(job, new List<wrapper.AP> { ap }, "LabAP2"), null), f =>
+        Drive(() => job.GetMethod("run").Invoke(Activator.CreateInstance(job, new List<wrapper.AP> { ap }, model), null), f =>
         {
             if (f.GetType().Name == "DialogApplyConfiguration")
             {
                 Find<CustomPlainComboBox>(f, "cboSSID1_1").SelectedItem = profile;
-                Find<CustomPlainComboBox>(f, "cboChannel1").SelectedItem = "11";
-                Find<CustomPlainComboBox>(f, "cboChannel2").SelectedItem = "40";
+                Find<CustomPlainComboBox>(f, "cboChannel1").SelectedItem = channel1;
+                if (channel2 != null) Find<CustomPlainComboBox>(f, "cboChannel2").SelectedItem = channel2;
                 Find<Button>(f, "btnOk").PerformClick();
             }
             else if (f.GetType().Name == "DialogApplyConfigurationProgress")
@@ -88,7 +91,7 @@ public class DialogsTests : IDisposable
 
         Assert.Equal(new[] { Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS") }, statuses);
         // Read back from the AP after its reboot.
-        Assert.Equal("11/40", ap.getChannel());
+        Assert.Equal(channels, ap.getChannel());
     }
 
     [Theory]

@@ -162,21 +162,41 @@ public class JobTests : IDisposable
     [Fact]
     public void FirmwareUpgradeChangesTheVersionTheApReports()
     {
-        wrapper.AP ap = Aps(LabAP3)[0];
+        // Each AP's stored login is refused, then the first typed one too: two refusals of its own
+        // stay under the three that bring the wrong-credential dialog.
+        List<wrapper.AP> aps = Aps(LabAP1, LabAP3);
+        aps.ForEach(ap => ap.setPassword("wrong"));
+        var prompts = new Dictionary<string, int>();
+        int wrong = 0;
         string firmware = Path.Combine(dir, "new.bin");
         // The stand-in takes the version from the first line of the file.
         File.WriteAllText(firmware, "V5.40(LAB.1)\n");
-        Drive(Run(Flow("FlowUpgradeFirmware", new List<wrapper.AP> { ap })), f =>
+        Drive(Run(Flow("FlowUpgradeFirmware", aps)), f =>
         {
             if (f.GetType().Name == "DialogUpgradeFirmware")
             {
                 Find<Button>(f, "btnBrowse").PerformClick();
                 StartAndClose(f, "btnUpgradeStop", "btnCancelDone");
             }
+            else if (f.GetType().Name == "DialogCredential")
+            {
+                string ip = (string)f.GetType().GetField("ip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                prompts[ip] = prompts.ContainsKey(ip) ? prompts[ip] + 1 : 1;
+                // A CustomTextbox holds its TextBox as the first child.
+                Find<Control>(f, "txtUsername").Controls[0].Text = "admin";
+                Find<Control>(f, "txtPassword").Controls[0].Text = prompts[ip] == 1 ? "bad" : "1234";
+                Find<Button>(f, "btnOk").PerformClick();
+            }
+            else if (f.GetType().Name == "DialogCredentialWrong")
+            {
+                wrong++;
+                Find<Button>(f, "btnSkip").PerformClick();
+            }
             else PickFile(f, firmware);
         });
 
-        Assert.Equal("V5.40(LAB.1)", ap.getFirmwareVersion());
+        Assert.Equal(0, wrong);
+        Assert.Equal(new[] { "V5.40(LAB.1)", "V5.40(LAB.1)" }, aps.Select(ap => ap.getFirmwareVersion()));
     }
 
     [Fact]

@@ -398,7 +398,7 @@ namespace ZENVIVIK
 
             string strHost = ap.getIP();
             string remotePath = Resource.getInstance().getValue("CONFIG_PATH_DOWNLOAD_" + ap.getName(), "");
-            string destinationPath = dirName + "\\\\" + Path.GetFileName(remotePath);
+            string destinationPath = Path.Combine(dirName, Path.GetFileName(remotePath));
 
             uint times = 0;
 

@@ -28,7 +28,6 @@ namespace ZENVIVIK
         /// This is incremented by the worker threads and read by the UI wait loop.
         /// </summary>
         private int nFinished;          // Number of all threads finished.
-        private uint times;             // Number of checking
 
         //Status define for Upgrade/Stop button
         private const int BEFORE_UPGRADE = 3;
@@ -170,10 +169,6 @@ namespace ZENVIVIK
                         ap.setPassword(Resource.getInstance().getPassword());
                     }
                     
-                    // times is shared and is carried into and out of FlowCredential, so it is
-                    // reset before each AP's thread starts.
-                    times = 0;
-
                     // Expect Workflow: Dependence is on options of configuration
                     dstFile = Resource.getInstance().getValue("FIRMWARE_UPGRADE_" + ap.getName());
                     if (string.IsNullOrEmpty(dstFile))
@@ -268,6 +263,7 @@ namespace ZENVIVIK
         private void upload(AP ap, int row)
         {
             uint i = 0;                     // counter of changing to fail when having not responded
+            uint times = 0;                 // Number of checking, carried into and out of FlowCredential
 
             string ipAddress = ap.getIP();
             // Progress stages are 30 while transmitting, 70 while rebooting, 90 after the reboot

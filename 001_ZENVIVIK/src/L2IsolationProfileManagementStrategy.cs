@@ -121,7 +121,7 @@ namespace ZENVIVIK
 
             foreach (SSIDProfile ssidProfile in resource.getSSIDList().getList())
             {
-                if (oldProfile.getName().Equals(ssidProfile.getL2IsolationProfile()))
+                if (oldProfile.getName().Equals(ssidProfile.getL2IsolationProfile()) && oldProfile.getModel().Equals(ssidProfile.getModel()))
                 {
                     ssidProfile.setL2IsolationProfile(newProfile.getName());
                 }

@@ -75,7 +75,7 @@ namespace ZENVIVIK
 
             foreach (SSIDProfile ssidProfile in resource.getSSIDList().getList())
             {
-                if (oldProfile.getName().Equals(ssidProfile.getMACFilteringProfile()))
+                if (oldProfile.getName().Equals(ssidProfile.getMACFilteringProfile()) && oldProfile.getModel().Equals(ssidProfile.getModel()))
                 {
                     ssidProfile.setMACFilteringProfile(newProfile.getName());
                 }

@@ -81,7 +81,7 @@ namespace ZENVIVIK
 
             foreach (SecurityProfile securityProfile in resource.getSecurityList().getList())
             {
-                if (oldProfile.getName().Equals(securityProfile.getRadiusProfile()))
+                if (oldProfile.getName().Equals(securityProfile.getRadiusProfile()) && oldProfile.getModel().Equals(securityProfile.getModel()))
                 {
                     securityProfile.setRadiusProfile(newProfile.getName());
                 }

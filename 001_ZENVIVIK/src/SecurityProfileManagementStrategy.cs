@@ -75,7 +75,7 @@ namespace ZENVIVIK
 
             foreach (SSIDProfile ssidProfile in resource.getSSIDList().getList())
             {
-                if (oldProfile.getName().Equals(ssidProfile.getSecurityProfile()))
+                if (oldProfile.getName().Equals(ssidProfile.getSecurityProfile()) && oldProfile.getModel().Equals(ssidProfile.getModel()))
                 {
                     ssidProfile.setSecurityProfile(newProfile.getName());
                 }
