@@ -81,16 +81,16 @@ public class ProfileDialogTests : IDisposable
 
         SSIDProfile created = RunFlow(new FlowSSIDProfile(MODEL), d =>
         {
-            Type(d, "txtName", "Office");
+            Type(d, "txtSSIDProfile", "Office");
             Type(d, "txtSSID", "Office Net");
             ((CustomComboBox)C(d, "cboSecurity")).SelectedItem = "Sec1";
             Type(d, "txtVlanID", "20");
-            Type(d, "txtRate", "20", 0);
-            ((CustomComboBox)C(d, "cboRateUnit", 0)).SelectedIndex = 1;
+            Type(d, "txtUplinkRate", "20");
+            ((CustomComboBox)C(d, "cboUplinkUnit")).SelectedIndex = 1;
             Check(d, "chkSchedule");
-            Check(d, "chkDayActive", 0);
-            Type(d, "txtDayStart", "8:00", 0);
-            Type(d, "txtDayEnd", "17:30", 0);
+            Check(d, "chkMondayActive");
+            Type(d, "txtMondayStart", "8:00");
+            Type(d, "txtMondayEnd", "17:30");
         });
         Assert.Equal(new object[] { "Office", MODEL, "Office Net", "Sec1", SSIDProfile.DISABLE, 20 },
             new object[] { created.getName(), created.getModel(), created.getSSID(), created.getSecurityProfile(), created.getMACFilteringProfile(), created.getVlanID() });
@@ -104,7 +104,7 @@ public class ProfileDialogTests : IDisposable
         // Editing shows the stored values and keeps its own name without a "name in use" refusal.
         SSIDProfile edited = RunFlow(new FlowSSIDProfile(Resource.getInstance().getSSIDList().getProfile("Office", MODEL)), d =>
         {
-            Assert.Equal(new[] { "Office", "08:00", "20" }, new[] { Text(d, "txtName"), Text(d, "txtDayStart", 0), Text(d, "txtRate", 0) });
+            Assert.Equal(new[] { "Office", "08:00", "20" }, new[] { Text(d, "txtSSIDProfile"), Text(d, "txtMondayStart"), Text(d, "txtUplinkRate") });
             Assert.Equal("Sec1", ((CustomComboBox)C(d, "cboSecurity")).SelectedItem);
             Type(d, "txtSSID", "Office 2");
         });
