@@ -132,13 +132,13 @@ public class ProfileDialogTests : IDisposable
 
         using (Form d = DialogOf(new FlowRadiusProfile(MODEL)))
         {
-            Type(d, "txtName", "Radius1");
+            Type(d, "txtRadiusProfile", "Radius1");
             Assert.Contains(Msg("IDS_MSG_DLG_RADIUS_PROF_BTN_OK_EXISTEDPROFILE"), Refusal(() => Ok(d)));
-            Type(d, "txtName", "Radius2");
-            Type(d, "txtAddress", "1.2.3.x", 1);
+            Type(d, "txtRadiusProfile", "Radius2");
+            Type(d, "txtSecondaryAddress", "1.2.3.x");
             Assert.Contains(Msg("IDS_MSG_DLG_RADIUS_PROF_BTN_OK_ADDRESS"), Refusal(() => Ok(d)));
             Assert.Null(Created<RADIUSProfile>(d));
-            Type(d, "txtAddress", "1.2.3.4", 1);
+            Type(d, "txtSecondaryAddress", "1.2.3.4");
             Assert.Equal("", Refusal(() => Ok(d)));
             Assert.Equal("1.2.3.4", Created<RADIUSProfile>(d).getSecondaryServerAddress());
         }
