@@ -34,7 +34,7 @@ public class ProfileDialogTests : IDisposable
     static void Type(object d, string field, string text, int index = -1) { C(d, field, index).Controls[0].Text = text; }
     static string Text(object d, string field, int index = -1) { return C(d, field, index).Controls[0].Text; }
     static void Check(object d, string field, int index = -1) { var c = C(d, field, index); c.GetType().GetProperty("Checked").SetValue(c, true); }
-    static void Ok(object d) { d.GetType().GetMethod("btnOK_Click", ANY).Invoke(d, new object[] { null, EventArgs.Empty }); }
+    static void Ok(object d, string handler = "btnOK_Click") { d.GetType().GetMethod(handler, ANY).Invoke(d, new object[] { null, EventArgs.Empty }); }
     static T Created<T>(object d) where T : ProfileTemplate { return ((ProfileDialog<T>)d).createProfile(); }
 
     // The dialog a flow holds, not yet shown.
@@ -159,5 +159,62 @@ public class ProfileDialogTests : IDisposable
             Ok(d);
             Assert.Equal("aa:BB:01:02:03:04", row.Cells[2].Value);
         }
+    }
+    // A rename on a profile tab (its Edit, as the main window joins the tab) re-points the profiles
+    // of its own model that name it, and leaves another model's profiles of the same name alone.
+    [Theory]
+    [InlineData(1, "txtSecProfile", "customButton1_Click")]
+    [InlineData(2, "txtRadiusProfile", "btnOK_Click")]
+    [InlineData(3, "txtMacProfile", "btnOK_Click")]
+    [InlineData(4, "txtL2isolationProfile", "btnOK_Click")]
+    public void RenameRepointsOnlyItsOwnModelsProfiles(int tab, string nameField, string okHandler)
+    {
+        Resource r = Resource.getInstance();
+        var referrers = new System.Collections.Generic.Dictionary<string, Func<string>>();
+        // The tab's model list follows the AP list from the tab's creation on.
+        using (Form host = new Form())
+        {
+        CustomTabControl tabs = new CustomTabControl();
+        host.Controls.Add(tabs);
+        foreach (string model in new[] { "ModelA", "ModelB" })
+        {
+            r.getAPList().Add(new wrapper.AP(model, model, model == "ModelA" ? "10.77.41.11" : "10.77.41.12", "02:5A:50:00:00:01", "V5.30(LAB.0)", ""));
+            SSIDProfile ssid = new SSIDProfile();
+            SecurityProfile security = new SecurityProfile();
+            MACFilteringProfile filter = new MACFilteringProfile();
+            filter.setAccessControlType("Allow");
+            ProfileTemplate renamed = tab == 1 ? security : tab == 2 ? new RADIUSProfile() : tab == 3 ? (ProfileTemplate)filter : new L2IsolationProfile();
+            renamed.setName("Shared");
+            if (tab == 2) security.setRadiusProfile("Shared");
+            else if (tab == 3) ssid.setMACFilteringProfile("Shared");
+            else if (tab == 4) ssid.setL2IsolationProfile("Shared");
+            else ssid.setSecurityProfile("Shared");
+            foreach (ProfileTemplate p in new[] { ssid, security, renamed }) { p.setModel(model); if (p.getName() == "") p.setName("Ref" + p.GetType().Name); }
+            r.getSSIDList().add(ssid);
+            r.getSecurityList().add(security);
+            if (tab == 2) r.getRADIUSList().add((RADIUSProfile)renamed);
+            if (tab == 3) r.getMACFilterList().add((MACFilteringProfile)renamed);
+            if (tab == 4) r.getL2IsolationList().add((L2IsolationProfile)renamed);
+            referrers[model] = tab == 2 ? (Func<string>)security.getRadiusProfile : tab == 3 ? ssid.getMACFilteringProfile : tab == 4 ? (Func<string>)ssid.getL2IsolationProfile : ssid.getSecurityProfile;
+        }
+
+            host.Show();
+            tabs.setSelectedModel(tab, "ModelA");
+            CustomDataGridView grid = tabs.Controls.Find(new[] { "", "dgvSecurity", "dgvRadius", "dgvMAC", "dgvL2" }[tab], true).OfType<CustomDataGridView>().First();
+            // A click on the row's check box enables Edit.
+            int index = grid.Rows.Cast<DataGridViewRow>().First(row => "Shared".Equals(row.Cells[1].Value)).Index;
+            typeof(DataGridView).GetMethod("OnCellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, index, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+            // The tab's buttons take no focus, so PerformClick passes them over.
+            Button edit = Find<Button>(tabs, "btnEdit");
+            Drive(() => typeof(Control).GetMethod("OnClick", ANY).Invoke(edit, new object[] { EventArgs.Empty }), f =>
+            {
+                if (f == host) return;
+                Type(f, nameField, "Renamed");
+                Ok(f, okHandler);
+            });
+        }
+
+        Assert.Equal(new[] { "Renamed", "Shared" }, new[] { referrers["ModelA"](), referrers["ModelB"]() });
     }
 }
