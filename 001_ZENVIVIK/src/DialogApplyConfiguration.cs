@@ -9,12 +9,8 @@ namespace ZENVIVIK
     /// Asks which SSID profiles of one model go into which slot of each radio, whether each radio
     /// is on, and its channel and output power. The selections are read after ShowDialog.
     /// </summary>
-    class DialogApplyConfiguration : CustomForm
+    partial class DialogApplyConfiguration : CustomForm
     {
-        /// <summary>
-        /// Slots per radio, as the config-file writers count them (eight SSIDs per radio).
-        /// </summary>
-        private const int SSID_PROFILE_PER_RADIO = 8;
         /// <summary>
         /// An empty slot. DialogApplyConfigurationProgress turns it into a disabled SSID.
         /// </summary>
@@ -35,14 +31,8 @@ namespace ZENVIVIK
         private bool[] activedRadios;
         private string[] selectedChannels;
         private string[] selectedOutputPowers;
-        private List<string>[] channelValues;
-
-        private CustomCheckbox[] chkRadios;
-        private CustomPlainComboBox[] cboChannels;
-        private CustomPlainComboBox[] cboOutputPowers;
-        private CustomPlainComboBox[,] cboSSIDs;
-        private CustomButton btnOk;
-        private CustomButton btnCancel;
+        private List<string> channelValues1;
+        private List<string> channelValues2;
 
         /// <summary>
         /// The channel lists come from the first selected AP; RADIO_TYPE_ of the model gives one or
@@ -50,155 +40,191 @@ namespace ZENVIVIK
         /// </summary>
         public DialogApplyConfiguration(string model, string supportChannel1, string supportChannel2, string firmware)
         {
-            AutoScaleMode = AutoScaleMode.None;
-            Resource r = Resource.getInstance();
-            radioCount = r.getValue("RADIO_TYPE_" + model, "") == "2" ? 2 : 1;
+            initialize(model);
+
+            Resource resource = Resource.getInstance();
+            bool newFirmware = resource.isNewFirmware(model, firmware);
+            channelValues1 = getChannelValues(supportChannel1, newFirmware);
+            channelValues2 = getChannelValues(supportChannel2, newFirmware);
+            fillChannelComboBox(this.cboChannel1, channelValues1);
+            fillChannelComboBox(this.cboChannel2, channelValues2);
+
+            List<string> powerNames = new List<string>(OUTPUT_POWER_NAMES);
+            powerNames[0] = resource.getMsg("IDS_DLG_APPLY_CONFIG_CBO_UNCHANGED", "");
+            fillComboBox(this.cboOutputPower1, powerNames);
+            fillComboBox(this.cboOutputPower2, powerNames);
+
+            List<string> profileNames = new List<string>();
+            profileNames.Add(resource.getMsg("IDS_DLG_APPLY_CONFIG_CBO_PLEASE_SELECT", PLEASE_SELECT));
+            foreach (SSIDProfile profile in resource.getSSIDList().getProfilesByModel(model))
+            {
+                profileNames.Add(profile.getName());
+            }
+            fillComboBox(this.cboSSID1_1, profileNames);
+            fillComboBox(this.cboSSID1_2, profileNames);
+            fillComboBox(this.cboSSID1_3, profileNames);
+            fillComboBox(this.cboSSID1_4, profileNames);
+            fillComboBox(this.cboSSID1_5, profileNames);
+            fillComboBox(this.cboSSID1_6, profileNames);
+            fillComboBox(this.cboSSID1_7, profileNames);
+            fillComboBox(this.cboSSID1_8, profileNames);
+            fillComboBox(this.cboSSID2_1, profileNames);
+            fillComboBox(this.cboSSID2_2, profileNames);
+            fillComboBox(this.cboSSID2_3, profileNames);
+            fillComboBox(this.cboSSID2_4, profileNames);
+            fillComboBox(this.cboSSID2_5, profileNames);
+            fillComboBox(this.cboSSID2_6, profileNames);
+            fillComboBox(this.cboSSID2_7, profileNames);
+            fillComboBox(this.cboSSID2_8, profileNames);
+        }
+
+        private void initialize(string model)
+        {
+            // Set before InitializeComponent so the designer's pixel layout is not rescaled.
+            this.AutoScaleMode = AutoScaleMode.None;
+            InitializeComponent();
+
+            Resource resource = Resource.getInstance();
+
+            this.grpRadio1.GroupName = resource.getMsg("IDS_DLG_APPLY_CONFIG_GRP_RADIO", "") + " 1";
+            this.grpRadio2.GroupName = resource.getMsg("IDS_DLG_APPLY_CONFIG_GRP_RADIO", "") + " 2";
+            this.lblActive1.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_ACTIVE", "");
+            this.lblActive2.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_ACTIVE", "");
+            this.lblChannel1.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_CHANNEL", "");
+            this.lblChannel2.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_CHANNEL", "");
+            this.lblOutputPower1.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_OUTPUT_POWER", "");
+            this.lblOutputPower2.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_OUTPUT_POWER", "");
+            this.lblSSID1_1.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 1";
+            this.lblSSID1_2.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 2";
+            this.lblSSID1_3.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 3";
+            this.lblSSID1_4.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 4";
+            this.lblSSID1_5.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 5";
+            this.lblSSID1_6.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 6";
+            this.lblSSID1_7.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 7";
+            this.lblSSID1_8.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 8";
+            this.lblSSID2_1.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 1";
+            this.lblSSID2_2.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 2";
+            this.lblSSID2_3.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 3";
+            this.lblSSID2_4.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 4";
+            this.lblSSID2_5.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 5";
+            this.lblSSID2_6.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 6";
+            this.lblSSID2_7.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 7";
+            this.lblSSID2_8.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " 8";
+            this.btnOk.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_BTN_OK", "");
+            this.btnCancel.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_BTN_CANCEL", "");
+            this.Text = resource.getMsg("IDS_DLG_APPLY_CONFIG_FORM", "") + " " + model;
+
+            radioCount = resource.getValue("RADIO_TYPE_" + model, "") == "2" ? 2 : 1;
             activedRadios = new bool[radioCount];
             selectedChannels = new string[radioCount];
             selectedOutputPowers = new string[radioCount];
-            channelValues = new List<string>[radioCount];
-            chkRadios = new CustomCheckbox[radioCount];
-            cboChannels = new CustomPlainComboBox[radioCount];
-            cboOutputPowers = new CustomPlainComboBox[radioCount];
-            cboSSIDs = new CustomPlainComboBox[radioCount, SSID_PROFILE_PER_RADIO];
 
-            string unchanged = r.getMsg("IDS_DLG_APPLY_CONFIG_CBO_UNCHANGED", "");
-            List<string> powerNames = new List<string>(OUTPUT_POWER_NAMES);
-            powerNames[0] = unchanged;
-            List<string> profileNames = new List<string> { r.getMsg("IDS_DLG_APPLY_CONFIG_CBO_PLEASE_SELECT", PLEASE_SELECT) };
-            foreach (SSIDProfile profile in r.getSSIDList().getProfilesByModel(model))
-                profileNames.Add(profile.getName());
-
-            SuspendLayout();
-            PictureBox picLogo = new PictureBox();
-            picLogo.BackgroundImage = Properties.Resources.logo_top;
-            picLogo.BackColor = Color.Transparent;
-            picLogo.Location = new Point(27, 2);
-            picLogo.Size = new Size(81, 35);
-            Controls.Add(picLogo);
-
-            for (int radio = 0; radio < radioCount; radio++)
+            // The designer lays out two radios. A model with one radio hides the second group and
+            // the form narrows by one group and its gap (352 px); the buttons stay centred.
+            if (radioCount == 1)
             {
-                // Channel list of the AP, e.g. "1,2,3,...,11", with "" first for "keep the current
-                // channel".
-                channelValues[radio] = new List<string> { "" };
-                channelValues[radio].AddRange(((radio == 0 ? supportChannel1 : supportChannel2) ?? "").Split(new char[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries));
-                if (r.isNewFirmware(model, firmware))
-                    channelValues[radio].Add(CHANNEL_DCS);
-
-                CustomGroupBox grpRadio = new CustomGroupBox();
-                grpRadio.GroupName = r.getMsg("IDS_DLG_APPLY_CONFIG_GRP_RADIO", "") + " " + (radio + 1);
-                grpRadio.Location = new Point(27 + radio * 352, 51);
-                grpRadio.Size = new Size(340, 420);
-                Controls.Add(grpRadio);
-
-                chkRadios[radio] = new CustomCheckbox();
-                chkRadios[radio].Name = "chkRadio" + (radio + 1);
-                chkRadios[radio].Location = new Point(16, 36);
-                chkRadios[radio].Checked = true;
-                grpRadio.Controls.Add(chkRadios[radio]);
-                addLabel(grpRadio, r.getMsg("IDS_DLG_APPLY_CONFIG_LBL_ACTIVE", ""), 40, 36);
-
-                addLabel(grpRadio, r.getMsg("IDS_DLG_APPLY_CONFIG_LBL_CHANNEL", ""), 16, 72);
-                List<string> channelNames = new List<string>(channelValues[radio]);
-                channelNames[0] = unchanged;
-                if (channelNames[channelNames.Count - 1] == CHANNEL_DCS)
-                    channelNames[channelNames.Count - 1] = r.getMsg("IDS_DLG_APPLY_CONFIG_CBO_AUTO", "");
-                cboChannels[radio] = addComboBox(grpRadio, "cboChannel" + (radio + 1), channelNames, 66);
-
-                addLabel(grpRadio, r.getMsg("IDS_DLG_APPLY_CONFIG_LBL_OUTPUT_POWER", ""), 16, 104);
-                cboOutputPowers[radio] = addComboBox(grpRadio, "cboOutputPower" + (radio + 1), powerNames, 98);
-
-                for (int slot = 0; slot < SSID_PROFILE_PER_RADIO; slot++)
-                {
-                    addLabel(grpRadio, r.getMsg("IDS_DLG_APPLY_CONFIG_LBL_SSID", "") + " " + (slot + 1), 16, 142 + slot * 33);
-                    cboSSIDs[radio, slot] = addComboBox(grpRadio, "cboSSID" + (radio + 1) + "_" + (slot + 1), profileNames, 136 + slot * 33);
-                }
+                this.grpRadio2.Visible = false;
+                this.ClientSize = new Size(this.ClientSize.Width - 352, this.ClientSize.Height);
+                this.btnOk.Location = new Point(this.ClientSize.Width / 2 - 106, this.btnOk.Location.Y);
+                this.btnCancel.Location = new Point(this.ClientSize.Width / 2 + 16, this.btnCancel.Location.Y);
             }
-
-            btnOk = new CustomButton();
-            btnOk.Name = "btnOk";
-            btnOk.Text = r.getMsg("IDS_DLG_APPLY_CONFIG_BTN_OK", "");
-            btnOk.Click += new EventHandler(btnOk_Click);
-            btnCancel = new CustomButton();
-            btnCancel.Name = "btnCancel";
-            btnCancel.Text = r.getMsg("IDS_DLG_APPLY_CONFIG_BTN_CANCEL", "");
-            btnCancel.Click += new EventHandler(btnCancel_Click);
-
-            ClientSize = new Size(radioCount * 352 + 42, 540);
-            foreach (CustomButton btn in new CustomButton[] { btnOk, btnCancel })
-            {
-                btn.Font = new Font("Arial", 13f, FontStyle.Regular, GraphicsUnit.Pixel);
-                btn.Size = new Size(90, 27);
-                btn.Anchor = AnchorStyles.Bottom;
-                Controls.Add(btn);
-                // The button strip of CustomForm lies under the buttons.
-                btn.BringToFront();
-            }
-            btnOk.Location = new Point(ClientSize.Width / 2 - 106, ClientSize.Height - 42);
-            btnCancel.Location = new Point(ClientSize.Width / 2 + 16, ClientSize.Height - 42);
-            Text = r.getMsg("IDS_DLG_APPLY_CONFIG_FORM", "") + " " + model;
-            ShowButtonPanel = true;
-            ShowIcon = false;
-            ShowInTaskbar = false;
-            ResumeLayout(false);
-        }
-
-        private void addLabel(Control parent, string text, int x, int y)
-        {
-            CustomLabel label = new CustomLabel();
-            label.AutoSize = true;
-            label.MaximumSize = new Size(110, 15);
-            label.Location = new Point(x, y);
-            label.Text = text;
-            parent.Controls.Add(label);
-        }
-
-        private CustomPlainComboBox addComboBox(Control parent, string name, IList<string> items, int y)
-        {
-            CustomPlainComboBox cbo = new CustomPlainComboBox();
-            cbo.Name = name;
-            cbo.Location = new Point(130, y);
-            cbo.Size = new Size(194, 24);
-            foreach (string item in items)
-                cbo.Items.Add(item);
-            cbo.SelectedIndex = 0;
-            parent.Controls.Add(cbo);
-            return cbo;
         }
 
         /// <summary>
-        /// Every slot of every radio is handed over, so the slots left empty are disabled in the
-        /// AP. With no slot filled at all the list stays empty and nothing is applied.
+        /// Channel list of the AP, e.g. "1,2,3,...,11", with "" first for "keep the current
+        /// channel" and, for newer firmware, auto channel last.
+        /// </summary>
+        private List<string> getChannelValues(string supportChannel, bool newFirmware)
+        {
+            List<string> values = new List<string>();
+            values.Add("");
+            values.AddRange((supportChannel ?? "").Split(new char[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries));
+            if (newFirmware)
+            {
+                values.Add(CHANNEL_DCS);
+            }
+            return values;
+        }
+
+        private void fillChannelComboBox(CustomPlainComboBox cboChannel, List<string> values)
+        {
+            Resource resource = Resource.getInstance();
+            List<string> names = new List<string>(values);
+            names[0] = resource.getMsg("IDS_DLG_APPLY_CONFIG_CBO_UNCHANGED", "");
+            if (names[names.Count - 1] == CHANNEL_DCS)
+            {
+                names[names.Count - 1] = resource.getMsg("IDS_DLG_APPLY_CONFIG_CBO_AUTO", "");
+            }
+            fillComboBox(cboChannel, names);
+        }
+
+        private void fillComboBox(CustomPlainComboBox cbo, List<string> items)
+        {
+            cbo.Items.AddRange(items.ToArray());
+            cbo.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Adds the profile picked in one slot, or PLEASE_SELECT for a slot left empty, and tells
+        /// whether a profile was picked.
+        /// </summary>
+        private bool addSelectedSSIDProfile(List<string> slots, CustomPlainComboBox cboSSID)
+        {
+            if (cboSSID.SelectedIndex > 0)
+            {
+                slots.Add(cboSSID.SelectedItem as string);
+                return true;
+            }
+            slots.Add(PLEASE_SELECT);
+            return false;
+        }
+
+        /// <summary>
+        /// Every slot of every radio is handed over (eight per radio, as the config-file writers
+        /// count them), so the slots left empty are disabled in the AP. With no slot filled at all the list stays empty and nothing is applied.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             List<string> slots = new List<string>();
             bool anyProfile = false;
-            for (int radio = 0; radio < radioCount; radio++)
+
+            activedRadios[0] = this.chkRadio1.Checked;
+            selectedChannels[0] = channelValues1[Math.Max(this.cboChannel1.SelectedIndex, 0)];
+            selectedOutputPowers[0] = OUTPUT_POWER_VALUES[Math.Max(this.cboOutputPower1.SelectedIndex, 0)];
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_1);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_2);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_3);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_4);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_5);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_6);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_7);
+            anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID1_8);
+
+            if (radioCount == 2)
             {
-                activedRadios[radio] = chkRadios[radio].Checked;
-                selectedChannels[radio] = channelValues[radio][Math.Max(cboChannels[radio].SelectedIndex, 0)];
-                selectedOutputPowers[radio] = OUTPUT_POWER_VALUES[Math.Max(cboOutputPowers[radio].SelectedIndex, 0)];
-                for (int slot = 0; slot < SSID_PROFILE_PER_RADIO; slot++)
-                {
-                    if (cboSSIDs[radio, slot].SelectedIndex > 0)
-                    {
-                        slots.Add(cboSSIDs[radio, slot].SelectedItem as string);
-                        anyProfile = true;
-                    }
-                    else
-                        slots.Add(PLEASE_SELECT);
-                }
+                activedRadios[1] = this.chkRadio2.Checked;
+                selectedChannels[1] = channelValues2[Math.Max(this.cboChannel2.SelectedIndex, 0)];
+                selectedOutputPowers[1] = OUTPUT_POWER_VALUES[Math.Max(this.cboOutputPower2.SelectedIndex, 0)];
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_1);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_2);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_3);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_4);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_5);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_6);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_7);
+                anyProfile |= addSelectedSSIDProfile(slots, this.cboSSID2_8);
             }
+
             if (anyProfile)
+            {
                 selectedSSIDProfiles = slots;
-            Close();
+            }
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            Close();
+            this.Close();
         }
 
         public List<string> getSelectedSSIDProfiles()
