@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Windows.Forms;
 
 namespace ZENVIVIK
@@ -28,7 +30,6 @@ namespace ZENVIVIK
         }
 
         private bool okEvent = false;
-        private IContainer components = null;
         private PictureBox pictureBox2;
         private CustomLabel lblAdapter;
         private CustomPlainComboBox cboAdapter;
@@ -48,9 +49,24 @@ namespace ZENVIVIK
 
         private void DialogAdapterSelection_Load(object sender, EventArgs e)
         {
-            // The same adapters as in DialogLanguage; the first one is preselected.
+            // The same adapters as in DialogLanguage: up, not loopback, with a non-loopback IPv4
+            // address; the first one is preselected.
             cboAdapter.Items.Clear();
-            cboAdapter.Items.AddRange(NetworkInterfaceOption.getUsableOptions().ToArray());
+            foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (!n.NetworkInterfaceType.HasFlag(NetworkInterfaceType.Loopback) &&
+                    n.OperationalStatus.HasFlag(OperationalStatus.Up))
+                {
+                    foreach (UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses)
+                    {
+                        if (ip.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip.Address))
+                        {
+                            cboAdapter.Items.Add(new NetworkInterfaceOption(n));
+                            break;
+                        }
+                    }
+                }
+            }
 
             if (cboAdapter.Items.Count > 0)
             {
@@ -88,13 +104,6 @@ namespace ZENVIVIK
             {
                 Error = (int)ErrorLevel.ERROR_QUIT_PROGRAM;
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-                components.Dispose();
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -61,7 +61,25 @@ namespace ZENVIVIK
         private void refreshNetworkCbo()
         {
             cboEthernet.Items.Clear();
-            cboEthernet.Items.AddRange(NetworkInterfaceOption.getUsableOptions().ToArray());
+            foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                // Only adapters that are up, are not loopback, and have a non-loopback IPv4
+                // address are listed.
+                if (!n.NetworkInterfaceType.HasFlag(NetworkInterfaceType.Loopback) &&
+                    n.OperationalStatus.HasFlag(OperationalStatus.Up))
+                {
+                    foreach (UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses)
+                    {
+                        if (ip.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip.Address))
+                        {
+                            cboEthernet.Items.Add(new NetworkInterfaceOption(n));
+                            // Stop at the first matching address so an adapter with several
+                            // addresses is listed only once.
+                            break;
+                        }
+                    }
+                }
+            }
 
             if (cboEthernet.Items.Count > 0 && Resource.getInstance().getNetworkInterface() != null)
             {

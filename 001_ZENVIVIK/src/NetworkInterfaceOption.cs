@@ -1,10 +1,7 @@
 namespace ZENVIVIK
 {
     using System;
-    using System.Collections.Generic;
-    using System.Net;
     using System.Net.NetworkInformation;
-    using System.Net.Sockets;
 
     /// <summary>
     /// Wraps one network interface for a selection list; a null interface stands for the automatic
@@ -67,34 +64,6 @@ namespace ZENVIVIK
             {
                 return base.GetHashCode();
             }
-        }
-
-        /// <summary>
-        /// The adapters a user may choose from.
-        /// </summary>
-        public static List<NetworkInterfaceOption> getUsableOptions()
-        {
-            List<NetworkInterfaceOption> options = new List<NetworkInterfaceOption>();
-            foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces())
-            {
-                // Only adapters that are up, are not loopback, and have a non-loopback IPv4
-                // address are listed.
-                if (!n.NetworkInterfaceType.HasFlag(NetworkInterfaceType.Loopback) &&
-                    n.OperationalStatus.HasFlag(OperationalStatus.Up))
-                {
-                    foreach (UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses)
-                    {
-                        if (ip.Address.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(ip.Address))
-                        {
-                            options.Add(new NetworkInterfaceOption(n));
-                            // Stop at the first matching address so an adapter with several
-                            // addresses is listed only once.
-                            break;
-                        }
-                    }
-                }
-            }
-            return options;
         }
 
 

@@ -9,7 +9,7 @@ namespace wrapper
     /// Holds a major/minor pair copied out of native values; it owns no native memory, so disposal
     /// does nothing.
     /// </summary>
-    public unsafe partial class AP_VRESION : IDisposable
+    public unsafe class AP_VRESION : IDisposable
     {
         public AP_MAJOR_VERSION vMajor;
         public AP_MINOR_VERSION vMinor;

@@ -9,7 +9,7 @@ namespace wrapper
     /// Owns a native CliFileHandler pointer, which Dispose and the finalizer release through the
     /// same steps.
     /// </summary>
-    public unsafe partial class CliFileHandler : IDisposable
+    public unsafe class CliFileHandler : IDisposable
     {
         private selsavo.CliFileHandler* cliFileHandler;
         ~CliFileHandler()

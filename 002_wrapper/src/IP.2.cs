@@ -15,11 +15,6 @@ namespace wrapper
             this.ip = ip;
         }
 
-        ~IP()
-        {
-            Dispose(false);
-        }
-
         /// <summary>
         /// The following address; 255 carries into the byte above.
         /// </summary>

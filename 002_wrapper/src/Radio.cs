@@ -5,7 +5,7 @@ using System.Security;
 
 namespace wrapper
 {
-    public unsafe partial class Radio : IDisposable
+    public unsafe class Radio : IDisposable
     {        
         /// <summary>
         /// Output power values are indexes, not percentages: 0 is 100%, 1 is 50%, 2 is 25% and 3 is

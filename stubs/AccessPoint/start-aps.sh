@@ -4,12 +4,11 @@
 # solution; this script builds nothing):
 #   10.77.41.11 LabAP1 (INI)   10.77.41.12 LabAP2 (CLI)   10.77.41.13 LabAP3 (XML)
 # FTP login: $AP_USER / $AP_PASSWORD (default admin / 1234). Other settings: $AP_CONFIG (the program's
-# config.cfg), $AP_EXE (else the newest build, under /tmp/build.$BUILD_SLOT when BUILD_SLOT is set).
+# config.cfg), $AP_EXE (else the newest build).
 # Log: /tmp/zap-aps.log. Needs root and iproute2. Returns when the APs answer; stop them with stop-aps.sh.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-slot=${BUILD_SLOT:+/tmp/build.$BUILD_SLOT/AccessPoint/bin}
-exe=${AP_EXE:-$(ls -t "${slot:-$here/bin}"/*/net48/AccessPoint.exe 2>/dev/null | head -1)}
+exe=${AP_EXE:-$(ls -t "$here"/bin/*/net48/AccessPoint.exe 2>/dev/null | head -1)}
 [ -f "$exe" ] || { echo "AccessPoint.exe not built (dotnet build ZENVIVIK.sln)" >&2; exit 1; }
 "$here/stop-aps.sh"
 ip netns add zap
