@@ -5,9 +5,9 @@
 //   SnmpVersion { Ver1 = 0, Ver2 = 1, Ver3 = 3 }       the number a message carries
 //   PduType { Get = 0xA0, Response = 0xA2 }
 //   SnmpConstants.SMI_NOSUCHOBJECT (0x80), SMI_NOSUCHINSTANCE (0x81)
-//   AsnType: byte Type, ToString(); values Integer32(int) .Value, OctetString(string | byte[]) .ToArray(),
-//     Oid(string | uint[]), Null, NoSuchObject, NoSuchInstance
-//   Vb(Oid | string [, AsnType]) .Oid .Value;  VbCollection : List<Vb> with Add(string oid)
+//   AsnType: byte Type, ToString(); values Integer32(int) .Value, OctetString(string | byte[]),
+//     Oid(string), Null, NoSuchObject, NoSuchInstance
+//   Vb(Oid [, AsnType]), Vb(string) .Oid .Value;  VbCollection : List<Vb> with Add(string oid)
 //   Pdu(PduType) .Type .RequestId .ErrorStatus .ErrorIndex .VbList;  Pdu.GetPdu(VbCollection) is a GET
 //   SnmpPacket .Version .Community (OctetString) .Pdu; int decode(byte[] buf, int len); byte[] encode();
 //     static int GetProtocolVersion(byte[] buf, int len);  concrete: SnmpV1Packet, SnmpV2Packet
@@ -166,11 +166,6 @@ namespace SnmpSharpNet
             this.data = data;
         }
 
-        public byte[] ToArray()
-        {
-            return (byte[])data.Clone();
-        }
-
         internal override byte[] Content()
         {
             return data;
@@ -193,7 +188,7 @@ namespace SnmpSharpNet
 
         public Oid(string dotted) : this(Array.ConvertAll(dotted.Trim().Trim('.').Split('.'), uint.Parse)) { }
 
-        public Oid(uint[] parts)
+        private Oid(uint[] parts)
         {
             Type = 0x06;
             this.parts = parts;
@@ -219,11 +214,6 @@ namespace SnmpSharpNet
                 }
             }
             parts = list.ToArray();
-        }
-
-        public uint[] ToArray()
-        {
-            return (uint[])parts.Clone();
         }
 
         internal override byte[] Content()
@@ -303,8 +293,6 @@ namespace SnmpSharpNet
         }
 
         public Vb(Oid oid) : this(oid, new Null()) { }
-
-        public Vb(string oid, AsnType value) : this(new Oid(oid), value) { }
 
         public Vb(string oid) : this(new Oid(oid)) { }
     }

@@ -7,7 +7,7 @@ namespace System.Net.FtpClient
     using System.Net.Sockets;
     using System.Reflection;
 
-    public enum FtpDataType { ASCII, Binary }
+    public enum FtpDataType { Binary }
 
     /// <summary>The server refused a command; CompletionCode is its reply code (e.g. "530").</summary>
     public class FtpCommandException : Exception
