@@ -5,11 +5,11 @@
 //   SnmpVersion { Ver1 = 0, Ver2 = 1, Ver3 = 3 }       the number a message carries
 //   PduType { Get = 0xA0, Response = 0xA2 }
 //   SnmpConstants.SMI_NOSUCHOBJECT (0x80), SMI_NOSUCHINSTANCE (0x81)
-//   AsnType: byte Type, ToString(); values Integer32(int) .Value, OctetString(string | byte[]),
-//     Oid(string), Null, NoSuchObject, NoSuchInstance
-//   Vb(Oid [, AsnType]), Vb(string) .Oid .Value;  VbCollection : List<Vb> with Add(string oid)
+//   AsnType: byte Type, ToString(); values Integer32(int), OctetString(string | byte[]),
+//     Oid(string), NoSuchObject, NoSuchInstance
+//   Vb(Oid, AsnType) .Oid .Value;  VbCollection : List<Vb> with Add(string oid)
 //   Pdu(PduType) .Type .RequestId .ErrorStatus .ErrorIndex .VbList;  Pdu.GetPdu(VbCollection) is a GET
-//   SnmpPacket .Version .Community (OctetString) .Pdu; int decode(byte[] buf, int len); byte[] encode();
+//   SnmpPacket .Community (OctetString) .Pdu; int decode(byte[] buf, int len); byte[] encode();
 //     static int GetProtocolVersion(byte[] buf, int len);  concrete: SnmpV1Packet, SnmpV2Packet
 //   AgentParameters(SnmpVersion, OctetString) : IAgentParameters
 //   UdpTarget(IPAddress peer, int port, int timeoutMs, int retry) .Request(Pdu, IAgentParameters) .Close() .Dispose()
@@ -135,7 +135,7 @@ namespace SnmpSharpNet
 
     public class Integer32 : AsnType
     {
-        public int Value { get; set; }
+        internal int Value { get; set; }
 
         public Integer32(int value)
         {
@@ -240,7 +240,7 @@ namespace SnmpSharpNet
 
     public class Null : AsnType
     {
-        public Null() : this(0x05) { }
+        internal Null() : this(0x05) { }
 
         protected Null(byte type)
         {
@@ -292,9 +292,9 @@ namespace SnmpSharpNet
             Value = value;
         }
 
-        public Vb(Oid oid) : this(oid, new Null()) { }
+        internal Vb(Oid oid) : this(oid, new Null()) { }
 
-        public Vb(string oid) : this(new Oid(oid)) { }
+        internal Vb(string oid) : this(new Oid(oid)) { }
     }
 
     public class VbCollection : List<Vb>
@@ -365,7 +365,7 @@ namespace SnmpSharpNet
     /// <summary>An SNMP message: version, community and one PDU.</summary>
     public abstract class SnmpPacket
     {
-        public SnmpVersion Version { get; private set; }
+        internal SnmpVersion Version { get; private set; }
         public OctetString Community { get; set; }
         public Pdu Pdu { get; set; }
 
