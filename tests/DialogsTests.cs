@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZENVIVIK;
 using static TestSupport;
 
-// The apply-configuration and wrong-credential dialogs, driven through their controls while the
-// program's jobs run against the access-point stand-in (start-aps.sh: run as root, under xvfb-run).
+// The apply-configuration and wrong-credential dialogs and step 3's channel refresh, driven through
+// their controls while the program's jobs run against the access-point stand-in (start-aps.sh: run as
+// root, under xvfb-run).
 [Collection("Resource")]
 public class DialogsTests : IDisposable
 {
@@ -116,5 +119,29 @@ public class DialogsTests : IDisposable
         Assert.Equal(imported, flow.isSuccess());
         // Retry keeps the AP; remove drops it from the AP list.
         Assert.Equal(imported, Resource.getInstance().getAPList().Contains(ap));
+    }
+
+    // Step 3's refresh reads each listed AP's channel into its row; an AP that gives no answer shows
+    // the error text.
+    [Fact]
+    public void RefreshChannelShowsEachApsChannelOrTheError()
+    {
+        using (Form host = new Form())
+        {
+            // Bound to the AP list before APs come, as the main window joins step 3.
+            CustomApplyConfigControl step3 = new CustomApplyConfigControl();
+            host.Controls.Add(step3);
+            step3.bindToTheLists();
+            host.Show();
+            Ap(LabAP2, "LabAP2", "1234");
+            Ap("10.77.41.99", "LabAP2", "1234");
+            // The button takes no focus, so PerformClick passes it over.
+            Button refresh = Find<Button>(step3, "btnChannelRefresh");
+            Assert.True(refresh.Enabled);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
+
+            Assert.Equal(new[] { "6/36", Resource.getInstance().getMsg("IDS_MSG_FLOW_REFRESH_CHANNEL_ERROR") },
+                Find<DataGridView>(step3, "dgvApplyConfig").Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["ChannelCol"].Value));
+        }
     }
 }
