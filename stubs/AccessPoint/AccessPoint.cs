@@ -202,20 +202,12 @@ namespace AccessPoint
                         {
                             response.Pdu.VbList.Add(new Vb(vb.Oid, value()));
                         }
-                        else if (!v1)
+                        else
                         {
-                            response.Pdu.VbList.Add(new Vb(vb.Oid, new NoSuchObject()));
+                            // v1 has no exception values: the agent answers an object of the vendor's
+                            // MIB that this model lacks with an empty string.
+                            response.Pdu.VbList.Add(new Vb(vb.Oid, v1 ? (AsnType)new OctetString("") : new NoSuchObject()));
                         }
-                        else if (response.Pdu.ErrorStatus == 0)
-                        {
-                            response.Pdu.ErrorStatus = 2;
-                            response.Pdu.ErrorIndex = request.Pdu.VbList.IndexOf(vb) + 1;
-                        }
-                    }
-                    if (response.Pdu.ErrorStatus != 0)
-                    {
-                        response.Pdu.VbList.Clear();
-                        response.Pdu.VbList.AddRange(request.Pdu.VbList);
                     }
                     socket.SendTo(response.encode(), from);
                 }

@@ -8,7 +8,7 @@
 //   AsnType: byte Type, ToString(); values Integer32(int), OctetString(string | byte[]),
 //     Oid(string), NoSuchObject, NoSuchInstance
 //   Vb(Oid, AsnType) .Oid .Value;  VbCollection : List<Vb> with Add(string oid)
-//   Pdu(PduType) .Type .RequestId .ErrorStatus .ErrorIndex .VbList;  Pdu.GetPdu(VbCollection) is a GET
+//   Pdu(PduType) .Type .RequestId .ErrorStatus .VbList;  Pdu.GetPdu(VbCollection) is a GET
 //   SnmpPacket .Community (OctetString) .Pdu; int decode(byte[] buf, int len); byte[] encode();
 //     static int GetProtocolVersion(byte[] buf, int len);  concrete: SnmpV1Packet, SnmpV2Packet
 //   AgentParameters(SnmpVersion, OctetString) : IAgentParameters
@@ -310,7 +310,7 @@ namespace SnmpSharpNet
         public PduType Type { get; set; }
         public int RequestId { get; set; }
         public int ErrorStatus { get; set; }
-        public int ErrorIndex { get; set; }
+        internal int ErrorIndex { get; set; }
         public VbCollection VbList { get; private set; }
 
         public Pdu(PduType type)
