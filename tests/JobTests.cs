@@ -6,13 +6,14 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using SnmpSharpNet;
 using Xunit;
 using ZENVIVIK;
 using static TestSupport;
 
-// The program's jobs (copy profiles, save/load .zac, backup, firmware upgrade, web) run through their
-// flows against the access-point stand-in (start-aps.sh: run as root, under xvfb-run); a timer answers
-// the dialogs each job opens.
+// The program's jobs (discovery and the AP list, copy profiles, save/load .zac, backup, firmware
+// upgrade, web) run through their flows against the access-point stand-in (start-aps.sh: run as root,
+// under xvfb-run); a timer answers the dialogs each job opens.
 [Collection("Resource")]
 public class JobTests : IDisposable
 {
@@ -82,32 +83,133 @@ public class JobTests : IDisposable
         timer.Start();
     }
 
+    static List<wrapper.AP> Registered(object flowOrDialog) { return (List<wrapper.AP>)flowOrDialog.GetType().GetMethod("getRegisteredAPList").Invoke(flowOrDialog, null); }
+
+    // Clicks the check box of a row.
+    static void Tick(DataGridView grid, int row)
+    {
+        typeof(DataGridView).GetMethod("OnCellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+    }
+
+    // Answers DialogAPDiscovering: once the search ends (Cancel can be pressed), ticks every AP found and presses Next.
+    static void RegisterAll(Form f)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Button cancel = Find<Button>(f, "btnCancel");
+            if (!cancel.Visible || !cancel.Enabled) return;
+            timer.Stop();
+            var grid = Find<DataGridView>(f, "dgvDiscoveredAPs");
+            foreach (DataGridViewRow row in grid.Rows) Tick(grid, row.Index);
+            Find<Button>(f, "btnNext").PerformClick();
+            // With nothing ticked the dialog stays open; closing lets the assert fail, not hang.
+            if (f.Visible) f.Close();
+        };
+        timer.Start();
+    }
+
+    // Types a range into DialogIPInput (the end takes the start's first two bytes) and presses Next.
+    static void TypeRange(Form f, string start, string end)
+    {
+        string[] s = start.Split('.'), e = end.Split('.');
+        for (int i = 0; i < 4; i++) Find<Control>(f, "txtStartOctet" + (i + 1)).Controls[0].Text = s[i];
+        Find<Control>(f, "txtEndOctet3").Controls[0].Text = e[2];
+        Find<Control>(f, "txtEndOctet4").Controls[0].Text = e[3];
+        Find<Button>(f, "btnNext").PerformClick();
+    }
+
+    // DialogAPDiscovering of a range, answered by RegisterAll; returns the APs registered.
+    static List<wrapper.AP> Discover(string start, string end)
+    {
+        var dialog = (Form)Flow("DialogAPDiscovering", start, end, 500);
+        Drive(() => dialog.ShowDialog(), RegisterAll);
+        return Registered(dialog).OrderBy(ap => ap.getIP()).ToList();
+    }
+
     [Fact]
     public void DiscoveryListsEachApOfTheRange()
     {
-        var dialog = (Form)Flow("DialogAPDiscovering", LabAP1, LabAP3, 500);
+        Assert.Equal(new[] { "LabAP1 6 02:5A:50:00:00:0B", "LabAP2 6/36 02:5A:50:00:00:0C", "LabAP3 11 02:5A:50:00:00:0D" },
+            Discover(LabAP1, LabAP3).Select(ap => ap.getName() + " " + ap.getChannel() + " " + ap.getMAC()));
+    }
+
+    // A v1 agent answers a GET naming an OID it does not hold with noSuchName for the whole request;
+    // parseAp takes such an answer for no AP, and discovery asks each AP for OIDs of other models.
+    [Fact(Skip = "Program fault: DialogAPDiscovering.parseAp drops the v1 answer (error status noSuchName)")]
+    public void DiscoveryFallsBackToV1WhenV2cIsRefused()
+    {
+        // The APs answer no v2c GET of another community than the shipped config.cfg's.
+        Assert.True(Resource.getInstance().setCommunity(SnmpVersion.Ver2, "refused"));
+        Assert.Equal(new[] { LabAP2 }, Discover(LabAP2, LabAP2).Select(ap => ap.getIP()));
+    }
+
+    [Fact]
+    public void CommandLineApsAreRegisteredOnlyIfTheyAnswer()
+    {
+        // As Program.Main joins them: the address arguments, verified by discovery; nothing answers at .99.
+        object flow = Flow("FlowAPDiscovering", new ZON(new[] { LabAP1, "10.77.41.99" }).getZonApList());
+        Drive(Run(flow), RegisterAll);
+
+        Assert.Equal(new[] { "LabAP1 " + LabAP1 }, Registered(flow).Select(ap => ap.getName() + " " + ap.getIP()));
+    }
+
+    [Fact]
+    public void RangeInputRefusesAnEndBelowTheStart()
+    {
+        var dialog = (Form)Flow("DialogIPInput");
+        string refusal = "";
+        bool stayedOpen = false;
         Drive(() => dialog.ShowDialog(), f =>
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            if (f.GetType().Name == "DialogMessage")
             {
-                // Next shows once the scan ends and takes only rows whose check box was clicked.
-                if (!Find<Button>(f, "btnNext").Visible) return;
-                timer.Stop();
-                var grid = Find<DataGridView>(f, "dgvDiscoveredAPs");
-                foreach (DataGridViewRow row in grid.Rows)
-                    typeof(DataGridView).GetMethod("OnCellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row.Index, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
-                Find<Button>(f, "btnNext").PerformClick();
-                // With nothing ticked the dialog stays open; closing lets the assert fail, not hang.
-                if (f.Visible) f.Close();
-            };
-            timer.Start();
+                refusal += Find<Control>(f, "lblMessage").Text;
+                Find<Button>(f, "btnAccept").PerformClick();
+            }
+            else
+            {
+                TypeRange(f, LabAP3, LabAP2);
+                stayedOpen = f.Visible;
+                TypeRange(f, LabAP2, LabAP3);
+            }
         });
 
-        var aps = ((List<wrapper.AP>)dialog.GetType().GetMethod("getRegisteredAPList").Invoke(dialog, null)).OrderBy(ap => ap.getIP()).ToList();
-        Assert.Equal(new[] { "LabAP1 6 02:5A:50:00:00:0B", "LabAP2 6/36 02:5A:50:00:00:0C", "LabAP3 11 02:5A:50:00:00:0D" },
-            aps.Select(ap => ap.getName() + " " + ap.getChannel() + " " + ap.getMAC()));
+        Assert.Equal(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"), refusal);
+        Assert.True(stayedOpen);
+        // What FlowAPDiscovering hands to DialogAPDiscovering once the dialog closes.
+        Assert.Equal(new object[] { LabAP2, LabAP3, 500 },
+            new[] { "getStartIPString", "getEndIPString", "getTimeOut" }.Select(get => dialog.GetType().GetMethod(get).Invoke(dialog, null)));
+    }
+
+    [Fact]
+    public void ApListAddsTheApsFoundAndRemovesTheTickedOne()
+    {
+        // Step 1 of the main window; Add runs FlowAPDiscovering from the range input. The buttons take no
+        // focus: a click reaches them through OnClick.
+        var list = new CustomAPListControl();
+        list.bindToTheLists();
+        Action<string> click = name => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(Find<Control>(list, name), new object[] { EventArgs.Empty });
+        APList aps = Resource.getInstance().getAPList();
+        using (var host = new Form())
+        {
+            host.Controls.Add(list);
+            host.Show();
+            Drive(() => click("btnAdd"), f =>
+            {
+                if (f.GetType().Name == "DialogIPInput") TypeRange(f, LabAP1, LabAP2);
+                else if (f.GetType().Name == "DialogAPDiscovering") RegisterAll(f);
+            });
+            Assert.Equal(new[] { LabAP1, LabAP2 }, aps.Select(ap => ap.getIP()).OrderBy(ip => ip));
+
+            var grid = Find<DataGridView>(list, "dgvAPList");
+            Tick(grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["IPAddressCol"].Value == LabAP1).Index);
+            // Removing asks first.
+            Drive(() => click("btnRemove"), f => { if (f.GetType().Name == "DialogMessage") Find<Button>(f, "btnAccept").PerformClick(); });
+            Assert.Equal(new[] { LabAP2 }, aps.Select(ap => ap.getIP()));
+        }
     }
 
     [Fact]

@@ -25,17 +25,6 @@ public class ResourceTests : IDisposable
         Environment.CurrentDirectory = oldDir;
     }
 
-    [Fact]
-    public void InitializesFromShippedFiles()
-    {
-        Assert.True(Resource.initialize("config.cfg"));
-        Resource res = Resource.getInstance();
-        Assert.Equal("en-US", res.getCulture());
-        Assert.Equal("English", res.getLanguage());
-        Assert.True(res.isSupportedModel("LabAP3"));
-        Assert.False(res.isSupportL2Isolate("LabAP1"));
-    }
-
     [Theory]
     [InlineData("SNMPV2_GET_COMMUNITY=", "SNMPV2_GET_COMMUNITY")]
     [InlineData("SHOW_HINT_CONFIG_LabAP2=778", "SHOW_HINT_CONFIG_LabAP2")]

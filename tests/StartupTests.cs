@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using Xunit;
 using ZENVIVIK;
@@ -9,13 +8,6 @@ using static TestSupport;
 [Collection("Resource")]
 public class StartupTests
 {
-    [Fact]
-    public void ZonMakesAnApOfEachAddressArgument()
-    {
-        var ips = new ZON(new[] { "127.0.0.2", "-debug", "127.0.0.3" }).getZonApList().Select(ap => ap.getIP());
-        Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, ips);
-    }
-
     [Fact]
     public void ChosenAdapterIsStoredAsSelectedNic()
     {

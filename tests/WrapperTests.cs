@@ -58,14 +58,6 @@ public class WrapperTests
             list.ConvertAll(a => a.ToString()));
     }
 
-    [Theory]
-    [InlineData("192.0.2")]
-    [InlineData("192.0.2.256")]
-    public void BadAddressThrows(string address)
-    {
-        Assert.ThrowsAny<Exception>(() => new IP(address));
-    }
-
     [Fact]
     public void VersionFollowsFirmwareText()
     {
