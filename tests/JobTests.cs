@@ -60,15 +60,6 @@ public class JobTests : IDisposable
 
     static bool Success(object flow) { return (bool)flow.GetType().GetMethod("isSuccess").Invoke(flow, null); }
 
-    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-    // Answers a file dialog (Mono draws it as a form): types the path and presses Open/Save.
-    static void PickFile(Form f, string path)
-    {
-        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-        All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-    }
-
     // Presses start, then closes the dialog once its Done button comes back.
     static void StartAndClose(Form f, string start, string done)
     {
@@ -135,9 +126,7 @@ public class JobTests : IDisposable
             Discover(LabAP1, LabAP3).Select(ap => ap.getName() + " " + ap.getChannel() + " " + ap.getMAC()));
     }
 
-    // A v1 agent answers a GET naming an OID it does not hold with noSuchName for the whole request;
-    // parseAp takes such an answer for no AP, and discovery asks each AP for OIDs of other models.
-    [Fact(Skip = "Program fault: DialogAPDiscovering.parseAp drops the v1 answer (error status noSuchName)")]
+    [Fact]
     public void DiscoveryFallsBackToV1WhenV2cIsRefused()
     {
         // The APs answer no v2c GET of another community than the shipped config.cfg's.

@@ -39,20 +39,6 @@ public class MainWindowTests : IDisposable
     // Answers a program message box: its second button (No, Later) where it shows one, else OK.
     static void Answer(Form f) { Find<Button>(f, Find<Button>(f, "btnNo").Visible ? "btnNo" : "btnAccept").PerformClick(); }
 
-    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-    // Answers a file dialog (Mono draws it as a form): opens the file's folder, then the file. Mono
-    // refuses any file while the folder it starts in is gone (it falls back to ~/Desktop when the
-    // folder it remembers in ~/.mono/mwf_config no longer exists).
-    static void PickFile(Form f, string path)
-    {
-        foreach (string typed in new[] { Path.GetDirectoryName(path), path })
-        {
-            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
-            All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-        }
-    }
-
     // A CustomTextbox holds its TextBox as the first child.
     static void Type(Control f, string name, string text) { Find<Control>(f, name).Controls[0].Text = text; }
 

@@ -59,15 +59,6 @@ public class ProfileDialogTests : IDisposable
         return profile;
     }
 
-    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-    // Answers a file dialog (Mono draws it as a form): types the path and presses Open/Save.
-    static void PickFile(Form f, string path)
-    {
-        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-        All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-    }
-
     // The tab's buttons (and the dialogs' grid buttons) take no focus, so PerformClick passes them over.
     static void Click(Control button) { typeof(Control).GetMethod("OnClick", ANY).Invoke(button, new object[] { EventArgs.Empty }); }
 

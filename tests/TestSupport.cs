@@ -72,4 +72,18 @@ static class TestSupport
             job();
         }
     }
+
+    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+    // Answers a file dialog (Mono draws it as a form): opens the file's folder, then takes the file. Mono
+    // refuses any file while the folder it starts in is gone (it falls back to ~/Desktop when the folder
+    // it remembers in ~/.mono/mwf_config no longer exists).
+    public static void PickFile(Form f, string path)
+    {
+        foreach (string typed in new[] { Path.GetDirectoryName(path), path })
+        {
+            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
+            All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+    }
 }
