@@ -55,15 +55,15 @@ public class MainWindowTests : IDisposable
             host.Controls.Add(step3);
             step3.bindToTheLists();
             host.Show();
-            foreach (string ip in new[] { "10.0.0.1", "10.0.0.2", "10.0.0.3" })
+            foreach (string ip in new[] { "10.77.41.21", "10.77.41.22", "10.77.41.23" })
                 Resource.getInstance().getAPList().Add(new wrapper.AP("ap" + ip.Last(), ip.EndsWith("2") ? "ModelB" : "ModelA", ip, "02:00:00:00:00:0" + ip.Last(), "V1", "6"));
             CustomComboBox model = Find<CustomComboBox>(step3, "cboModel");
             DataGridView grid = Find<DataGridView>(step3, "dgvApplyConfig");
             Func<IEnumerable<string>> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["IPAddressCol"].Value).ToList();
 
-            Assert.Equal(new[] { "10.0.0.1", "10.0.0.3" }, shown());
+            Assert.Equal(new[] { "10.77.41.21", "10.77.41.23" }, shown());
             model.SelectedItem = "ModelB";
-            Assert.Equal(new[] { "10.0.0.2" }, shown());
+            Assert.Equal(new[] { "10.77.41.22" }, shown());
             // The other steps follow the chosen model.
             Assert.Equal("ModelB", Resource.getInstance().SelectedModel);
         }
