@@ -165,7 +165,7 @@ public class JobTests : IDisposable
             }
         });
 
-        Assert.Equal(Resource.getInstance().getMsg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS_MESSAGE"), refusal);
+        Assert.Equal(Msg("IDS_MSG_DLG_IPINPUT_BTN_NEXT_ENDSTART_ADDRESS"), refusal);
         Assert.True(stayedOpen);
         // What FlowAPDiscovering hands to DialogAPDiscovering once the dialog closes.
         Assert.Equal(new object[] { LabAP2, LabAP3, 500 },

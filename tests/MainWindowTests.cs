@@ -32,8 +32,6 @@ public class MainWindowTests : IDisposable
         Directory.Delete(dir, true);
     }
 
-    static string Msg(string key) { string msg = Resource.getInstance().getMsg(key + "_MESSAGE"); Assert.NotEmpty(msg); return msg; }
-
     static string Texts(Form f) { return string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)); }
 
     // Answers a program message box: its second button (No, Later) where it shows one, else OK.

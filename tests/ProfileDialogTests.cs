@@ -50,7 +50,6 @@ public class ProfileDialogTests : IDisposable
     static string Text(object d, string field) { return C(d, field).Controls[0].Text; }
     static void Check(object d, string field) { var c = C(d, field); c.GetType().GetProperty("Checked").SetValue(c, true); }
     static void Ok(object d, string handler = "btnOK_Click") { d.GetType().GetMethod(handler, ANY).Invoke(d, new object[] { null, EventArgs.Empty }); }
-    static string Msg(string key) { string msg = Resource.getInstance().getMsg(key + "_MESSAGE"); Assert.NotEmpty(msg); return msg; }
     static T Add<T>(ProfileList<T> list, T profile, string name, string model = MODEL) where T : ProfileTemplate
     {
         profile.setName(name);

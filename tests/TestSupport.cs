@@ -54,6 +54,9 @@ static class TestSupport
         }
     }
 
+    // A program message's text, which the language file must hold.
+    public static string Msg(string key) { string msg = Resource.getInstance().getMsg(key + "_MESSAGE"); Xunit.Assert.NotEmpty(msg); return msg; }
+
     public static T Find<T>(Control f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
 
     // Runs job while a timer hands each dialog it opens (on any thread) to handle once.
