@@ -304,22 +304,41 @@ public class ProfileDialogTests : IDisposable
         Assert.Equal(new[] { "00:11:22:33:44:55", "02:00:00:00:00:03" }, File.ReadAllLines(csv));
     }
 
-    // Remove asks first, then removes the checked profile; one an SSID profile still names is refused.
-    [Fact]
-    public void RemoveAsksFirstAndRefusesAProfileStillNamed()
+    // Remove on a profile tab asks first and removes a profile that only another model's profile names;
+    // one that a profile of its own model names is refused.
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    public void RemoveAsksFirstAndRefusesAProfileItsOwnModelStillNames(int index)
     {
         Resource r = Resource.getInstance();
-        Add(r.getSecurityList(), new SecurityProfile(), "Free");
-        Add(r.getSecurityList(), new SecurityProfile(), "Used");
-        Add(r.getSSIDList(), new SSIDProfile(), "Net").setSecurityProfile("Used");
-        Host(MODEL);
-        Open(1);
-        CheckRow("Free");
+        Host("ModelA", "ModelB");
+        foreach (string[] named in new[] { new[] { "ModelA", "Own" }, new[] { "ModelA", "Shared" }, new[] { "ModelB", "Shared" } })
+        {
+            if (index == 1) Add(r.getSecurityList(), new SecurityProfile(), named[1], named[0]);
+            if (index == 2) Add(r.getRADIUSList(), new RADIUSProfile(), named[1], named[0]);
+            if (index == 3) Add(r.getMACFilterList(), new MACFilteringProfile(), named[1], named[0]).setAccessControlType("Allow");
+            if (index == 4) Add(r.getL2IsolationList(), new L2IsolationProfile(), named[1], named[0]);
+        }
+        foreach (string[] named in new[] { new[] { "ModelA", "Own" }, new[] { "ModelB", "Shared" } })
+        {
+            if (index == 2) { Add(r.getSecurityList(), new SecurityProfile(), "Sec", named[0]).setRadiusProfile(named[1]); continue; }
+            SSIDProfile ssid = Add(r.getSSIDList(), new SSIDProfile(), "Net", named[0]);
+            if (index == 1) ssid.setSecurityProfile(named[1]);
+            if (index == 3) ssid.setMACFilteringProfile(named[1]);
+            if (index == 4) ssid.setL2IsolationProfile(named[1]);
+        }
+
+        Open(index, "ModelA");
+        CheckRow("Shared");
         Press("btnRemove");
-        CheckRow("Used");
+        CheckRow("Own");
         Press("btnRemove");
         Assert.Equal(new[] { Msg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK"), Msg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK") }, shown);
-        Assert.Equal(new[] { "Used" }, r.getSecurityList().getProfilesByModel(MODEL).Select(p => p.getName()));
+        DataGridView grid = tabs.Controls.Find(GRIDS[tab], true).OfType<CustomDataGridView>().First();
+        Assert.Equal(new[] { "Own" }, grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value));
     }
 
     // A rename on a profile tab (its Edit) re-points the profiles of its own model that name it, and

@@ -101,7 +101,7 @@ namespace ZENVIVIK
 
                 foreach (SSIDProfile ssidProfile in resource.getSSIDList().getList())
                 {
-                    if (ssidProfile.getL2IsolationProfile().Equals(profileName))
+                    if (ssidProfile.getL2IsolationProfile().Equals(profileName) && ssidProfile.getModel().Equals(this.cboModel.SelectedItem.ToString()))
                     {
                         return false;
                     }

@@ -61,7 +61,7 @@ namespace ZENVIVIK
                 {
                     // This calls Equals on the security profile's RADIUS name, so that name must
                     // not be null.
-                    if (securityProfile.getRadiusProfile().Equals(profileName))
+                    if (securityProfile.getRadiusProfile().Equals(profileName) && securityProfile.getModel().Equals(this.cboModel.SelectedItem.ToString()))
                     {
                         return false;
                     }

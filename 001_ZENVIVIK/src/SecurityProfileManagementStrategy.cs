@@ -55,7 +55,7 @@ namespace ZENVIVIK
                 
                 foreach (SSIDProfile ssidProfile in resource.getSSIDList().getList())
                 {
-                    if (ssidProfile.getSecurityProfile().Equals(profileName))
+                    if (ssidProfile.getSecurityProfile().Equals(profileName) && ssidProfile.getModel().Equals(this.cboModel.SelectedItem.ToString()))
                     {
                         return false;
                     }
