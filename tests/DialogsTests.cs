@@ -15,19 +15,12 @@ using static TestSupport;
 public class DialogsTests : IDisposable
 {
     const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12", LabAP3 = "10.77.41.13";
-    readonly string oldDir = Environment.CurrentDirectory;
+    readonly string oldDir = Environment.CurrentDirectory, dir = ShippedResource("dialogs-", aps: true);
 
     public DialogsTests()
     {
-        ResetResource();
-        string cfg = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(cfg);
         // The jobs download into the working folder.
-        Environment.CurrentDirectory = cfg;
-        cfg = Path.Combine(cfg, "config.cfg");
-        ShippedConfig(cfg);
-        Assert.Equal(0, Script("start-aps.sh"));
-        Assert.True(Resource.initialize(cfg));
+        Environment.CurrentDirectory = dir;
     }
 
     public void Dispose()
@@ -35,6 +28,7 @@ public class DialogsTests : IDisposable
         Script("stop-aps.sh");
         ResetResource();
         Environment.CurrentDirectory = oldDir;
+        Directory.Delete(dir, true);
     }
 
     static wrapper.AP Ap(string ip, string model, string password)

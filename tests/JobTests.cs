@@ -18,18 +18,12 @@ using static TestSupport;
 public class JobTests : IDisposable
 {
     const string LabAP1 = "10.77.41.11", LabAP2 = "10.77.41.12", LabAP3 = "10.77.41.13";
-    readonly string oldDir = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), "jobs-" + Guid.NewGuid().ToString("N"));
+    readonly string oldDir = Environment.CurrentDirectory, dir = ShippedResource("jobs-", aps: true);
 
     public JobTests()
     {
-        ResetResource();
-        string cfg = Path.Combine(dir, "config.cfg");
-        Directory.CreateDirectory(dir);
         // The jobs download into the working folder.
         Environment.CurrentDirectory = dir;
-        ShippedConfig(cfg);
-        Assert.Equal(0, Script("start-aps.sh"));
-        Assert.True(Resource.initialize(cfg));
     }
 
     public void Dispose()

@@ -15,16 +15,7 @@ using static TestSupport;
 public class MainWindowTests : IDisposable
 {
     const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance;
-    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N")), cfg;
-
-    public MainWindowTests()
-    {
-        ResetResource();
-        Directory.CreateDirectory(dir);
-        cfg = Path.Combine(dir, "config.cfg");
-        ShippedConfig(cfg);
-        Assert.True(Resource.initialize(cfg));
-    }
+    readonly string dir = ShippedResource("mainwindow-");
 
     public void Dispose()
     {
@@ -40,7 +31,7 @@ public class MainWindowTests : IDisposable
     // A CustomTextbox holds its TextBox as the first child.
     static void Type(Control f, string name, string text) { Find<Control>(f, name).Controls[0].Text = text; }
 
-    string Config(string key) { return File.ReadAllLines(cfg).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1); }
+    string Config(string key) { return File.ReadAllLines(Path.Combine(dir, "config.cfg")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1); }
 
     // Step 3 lists the APs of the model chosen in its combo box.
     [Fact]

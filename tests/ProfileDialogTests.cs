@@ -19,20 +19,12 @@ public class ProfileDialogTests : IDisposable
     const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Instance;
     static readonly string[] GRIDS = { "dgvSSID", "dgvSecurity", "dgvRadius", "dgvMAC", "dgvL2" };
 
-    readonly string dir = Path.Combine(Path.GetTempPath(), "profiles-" + Guid.NewGuid().ToString("N"));
+    readonly string dir = ShippedResource("profiles-");
     readonly Form host = new Form();
     CustomTabControl tabs;
     int tab;
     // The program's messages, in the order shown.
     readonly List<string> shown = new List<string>();
-
-    public ProfileDialogTests()
-    {
-        ResetResource();
-        Directory.CreateDirectory(dir);
-        ShippedConfig(Path.Combine(dir, "config.cfg"));
-        Assert.True(Resource.initialize(Path.Combine(dir, "config.cfg")));
-    }
 
     public void Dispose()
     {
@@ -68,10 +60,12 @@ public class ProfileDialogTests : IDisposable
             .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, index, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
     }
 
+    // The open tab's profile grid.
+    DataGridView Grid() { return tabs.Controls.Find(GRIDS[tab], true).OfType<CustomDataGridView>().First(); }
+
     void CheckRow(string name)
     {
-        DataGridView grid = tabs.Controls.Find(GRIDS[tab], true).OfType<CustomDataGridView>().First();
-        CheckRow(grid, grid.Rows.Cast<DataGridViewRow>().First(row => name.Equals(row.Cells[1].Value)).Index);
+        CheckRow(Grid(), Grid().Rows.Cast<DataGridViewRow>().First(row => name.Equals(row.Cells[1].Value)).Index);
     }
 
     // Hosts the profile tabs in a shown window with one AP of each model: the tabs' model list follows
@@ -337,8 +331,7 @@ public class ProfileDialogTests : IDisposable
         CheckRow("Own");
         Press("btnRemove");
         Assert.Equal(new[] { Msg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK"), Msg("IDS_MSG_UTIL_PROFILE_MANAGEMENTSTRATEGY_BTN_REMOVE_CLICK_DEPENDENCIES_CHECK") }, shown);
-        DataGridView grid = tabs.Controls.Find(GRIDS[tab], true).OfType<CustomDataGridView>().First();
-        Assert.Equal(new[] { "Own" }, grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value));
+        Assert.Equal(new[] { "Own" }, Grid().Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value));
     }
 
     // A rename on a profile tab (its Edit) re-points the profiles of its own model that name it, and

@@ -19,12 +19,20 @@ static class TestSupport
         typeof(Resource).GetField("_init", flags).SetValue(null, false);
     }
 
-    // Writes the config.cfg shipped beside the program to cfg, the language file named by its full path.
-    public static void ShippedConfig(string cfg)
+    // Starts a test from a fresh Resource on its own copy of the config.cfg shipped beside the program (the
+    // language file named by its full path), in a new temp folder; returns that folder. With aps, the
+    // access-point stand-in is started first: Resource takes the adapter it makes (zap0) at initialize.
+    public static string ShippedResource(string prefix, bool aps = false)
     {
-        string app = AppDomain.CurrentDomain.BaseDirectory;
+        ResetResource();
+        string app = AppDomain.CurrentDomain.BaseDirectory, dir = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
+        string cfg = Path.Combine(dir, "config.cfg");
+        Directory.CreateDirectory(dir);
         File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(app, "config.cfg")).Select(l => l.StartsWith("DEFAULT_LANGUAGE_FILE=")
             ? "DEFAULT_LANGUAGE_FILE=" + Path.Combine(app, "language", "en-US.cfg") : l));
+        if (aps) Xunit.Assert.Equal(0, Script("start-aps.sh"));
+        Xunit.Assert.True(Resource.initialize(cfg));
+        return dir;
     }
 
     // Writes a minimal config.cfg and language file into a new temp folder; returns the config path.

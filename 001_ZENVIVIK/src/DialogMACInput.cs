@@ -13,9 +13,10 @@ namespace ZENVIVIK
     class DialogMACInput : CustomForm
     {
         /// <summary>
-        /// The form the CSV import accepts: six hex pairs joined all by colons or all by hyphens.
+        /// A MAC address as typed here and as the CSV import of DialogMacFilterProfile reads it: six
+        /// hex pairs joined all by colons or all by hyphens.
         /// </summary>
-        private static readonly Regex MAC_FORMAT = new Regex("^[0-9a-fA-F]{2}(((:[0-9a-fA-F]{2}){5})|((-[0-9a-fA-F]{2}){5}))$");
+        internal static readonly Regex MAC_FORMAT = new Regex("^[0-9a-fA-F]{2}(((:[0-9a-fA-F]{2}){5})|((-[0-9a-fA-F]{2}){5}))$");
 
         private DataGridViewRow row;
 

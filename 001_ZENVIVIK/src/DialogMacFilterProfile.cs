@@ -218,7 +218,7 @@ namespace ZENVIVIK
                         string macImport;
 
                         // Regular expression for MAC Address
-                        Regex regMacAddress = new Regex("^[0-9a-fA-F]{2}(((:[0-9a-fA-F]{2}){5})|((-[0-9a-fA-F]{2}){5}))$");
+                        Regex regMacAddress = DialogMACInput.MAC_FORMAT;
 
                         // FileShare.ReadWrite lets the file be opened while another program still
                         // has it open for writing.
