@@ -139,11 +139,17 @@ namespace ZENVIVIK
                     }
                 }
 
-                // Disabling always writes the suffixed key "AP_RADIO_ID_<n>", and only for the INI
-                // format.
+                // Disabling writes the same key as enabling, and only for the INI format.
                 if (radio[i] == false && handler == Ini_Hanlder)
                 {
-                    ini.updateValue("AP_RADIO_ID_" + radioId, "0");
+                    if (radioTotalCount == 1)
+                    {
+                        ini.updateValue("AP_RADIO_ID", "0");
+                    }
+                    if (radioTotalCount > 1)
+                    {
+                        ini.updateValue("AP_RADIO_ID_" + radioId, "0");
+                    }
                 }
             }
         }
@@ -254,9 +260,14 @@ namespace ZENVIVIK
                 cli.resetKey("wlan-ssid-profile " + index);
                 cli.updateValue("wlan-ssid-profile " + index, "wlan-ssid-profile", ssidProfileName);
                 cli.updateValue("wlan-ssid-profile " + index, "ssid", ssidProfile.getSSID());
-                // QoS is written in lower case. On import, the short CLI forms are mapped back to
-                // the WMM constants.
-                cli.updateValue("wlan-ssid-profile " + index, "qos", ssidProfile.getQoS().ToLower());
+                // QoS is written in lower case, with WMM categories in their short CLI forms. On
+                // import, the short CLI forms are mapped back to the WMM constants.
+                string qos = ssidProfile.getQoS();
+                if (qos == WMM_BEST_EFFORT) { qos = "wmm_be"; }
+                else if (qos == WMM_BACKGROUND) { qos = "wmm_bk"; }
+                else if (qos == WMM_VIDEO) { qos = "wmm_vi"; }
+                else if (qos == WMM_VOICE) { qos = "wmm_vo"; }
+                cli.updateValue("wlan-ssid-profile " + index, "qos", qos.ToLower());
                 cli.updateValue("wlan-ssid-profile " + index, "vlan-id", ssidProfile.getVlanID().ToString());
                 if (ssidProfile.getHidden() == true)
                 {
@@ -322,6 +333,7 @@ namespace ZENVIVIK
                     {
                         ini.updateValue("SEC_TYPE_" + index, type);
                         ini.updateValue("SEC_WEP_KEY_LEN_" + index, keyLength);
+                        ini.updateValue("SEC_WEP_KEY1_" + index, securityString);
                     }
                     else
                     {
@@ -482,7 +494,7 @@ namespace ZENVIVIK
                 {
                     if (macList[i] != "00:00:00:00:00:00")
                     {
-                        cli.updateValue("wlan-l2isolation-profile_" + index, macList[i], " ");
+                        cli.updateValue("wlan-l2isolation-profile " + index, macList[i], " ");
                     }
                 }
             }
@@ -494,13 +506,14 @@ namespace ZENVIVIK
             radiusProfile = Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName);
             // Here the index is the list position with no +1, so RAD_* keys are numbered from the
             // same base as getIndexOf returns.
+            int securityIndex = index;
             index = Resource.getInstance().getRADIUSList().getIndexOf(radiusProfile);
 
             string name = radiusProfile.getName();
             bool enablePrimary = radiusProfile.getActivePrimaryServer();
             string IpPrimary = radiusProfile.getPrimaryServerAddress();
             string primarySecret = radiusProfile.getPrimarySecret();
-            string primaryPort = radiusProfile.getSecondaryAuthPort().ToString();
+            string primaryPort = radiusProfile.getPrimaryAuthPort().ToString();
             bool enableSecondary = radiusProfile.getActiveSecondaryServer();
             string IpSecondary = radiusProfile.getSecondaryServerAddress();
             string secondarySecret = radiusProfile.getSecondarySecret();
@@ -536,14 +549,14 @@ namespace ZENVIVIK
             {
                 if (enablePrimary == true)
                 {
-                    cli.updateValue("wlan-security-profile " + index, "server-auth 1_1", "activate");
+                    cli.updateValue("wlan-security-profile " + securityIndex, "server-auth 1_1", "activate");
                 }
-                cli.updateValue("wlan-security-profile " + index, "server-auth 1_2", "ip address " + IpPrimary + " port " + primaryPort + " secret " + primarySecret);
+                cli.updateValue("wlan-security-profile " + securityIndex, "server-auth 1_2", "ip address " + IpPrimary + " port " + primaryPort + " secret " + primarySecret);
                 if (enableSecondary == true)
                 {
-                    cli.updateValue("wlan-security-profile " + index, "server-auth 2_1", "activate");
+                    cli.updateValue("wlan-security-profile " + securityIndex, "server-auth 2_1", "activate");
                 }
-                cli.updateValue("wlan-security-profile " + index, "server-auth 2_2", "ip address " + IpSecondary + " port " + secondaryPort + " secret " + secondarySecret);
+                cli.updateValue("wlan-security-profile " + securityIndex, "server-auth 2_2", "ip address " + IpSecondary + " port " + secondaryPort + " secret " + secondarySecret);
             }
         }
 
@@ -656,7 +669,7 @@ namespace ZENVIVIK
                 {
                     macFilter = saveMacFilteringProfile(macFilter);
                 }
-                l2IsolationId = cli.getValueOfKey("wlan-ssid-profile " + indexName, "l2isolation", "0");
+                l2IsolationId = cli.getValueOfKey("wlan-ssid-profile " + indexName, "isolation", "0");
                 if (l2IsolationId == "0")
                 {
                     l2IsolationId = "Disable";
@@ -835,7 +848,7 @@ namespace ZENVIVIK
                             standard = "802.1X";
                             reauthTime = ini.getValueOfKey("SEC_EAP_REAUTH_PER_" + index, "");
                             string groupRekey = ini.getValueOfKey("SEC_WPA_GROUP_REKEY_PER_" + index, "");
-                            groupKey = ini.getValueOfKey("SEC_WPA_GROUP_REKEY" + index, "");
+                            groupKey = ini.getValueOfKey("SEC_WPA_GROUP_REKEY_" + index, "");
                             radiusProfile = ini.getValueOfKey("AP_RAD_PROFILE_" + index, "");
                             // "0" means no RADIUS profile. Any other value is the RADIUS slot
                             // number to import.
@@ -1116,6 +1129,17 @@ namespace ZENVIVIK
                 radiusPro.setActivePrimaryServer(false);
             }
 
+            if (IpSecondary != "")
+            {
+                try
+                {
+                    radiusPro.setSecondaryServerAddress(new IP(IpSecondary));
+                }
+                catch
+                {
+                    MessageBox.Show("IP is not right");
+                }
+            }
             if (String.IsNullOrEmpty(secondaryPort) == false)
             {
                 radiusPro.setSecondaryAuthPort(int.Parse(secondaryPort));
