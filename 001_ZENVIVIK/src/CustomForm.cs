@@ -42,6 +42,7 @@ namespace ZENVIVIK
                 g.DrawRectangle(borderBrush, 1, 2, ClientRectangle.Width - 3, ClientRectangle.Height - 4);
                 borderBrush.Dispose();
             }
+            base.OnPaint(pevent);
         }
         #endregion
 
