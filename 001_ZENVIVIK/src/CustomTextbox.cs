@@ -107,11 +107,10 @@ namespace ZENVIVIK
             set
             {
                 readOnly = value;
-                // Setting false stores the flag but does not clear ReadOnly on the inner textbox,
-                // so a box made read-only stays read-only.
+                // The flag is forwarded to the inner textbox in both directions.
+                textbox.ReadOnly = readOnly;
                 if (readOnly)
                 {
-                    textbox.ReadOnly = true;
                     this.OnPaint(new PaintEventArgs(this.CreateGraphics(), this.Bounds));
                 }
             }
