@@ -36,6 +36,7 @@ namespace ZENVIVIK
             {
                 // Null is stored as an empty string so the measuring code never receives null.
                 this.text = (value == null ? "" : value);
+                this.Invalidate();
             }
         }
 
