@@ -377,6 +377,10 @@ namespace ZENVIVIK
                         }
                     }
                 }
+                else if (!this.ipCollection.IsAddingCompleted)
+                {
+                    this.updateProgressBar();
+                }
             }
             catch (Exception)
             {
