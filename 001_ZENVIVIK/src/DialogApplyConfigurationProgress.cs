@@ -129,8 +129,8 @@ namespace ZENVIVIK
         /// </summary>
         private void applyConfig(AP ap, int row)
         {
-            dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 30;
-            dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_COMPILING", "");
+            setCell(row, "ProgressCol", 30);
+            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_COMPILING", ""));
 
             string configFilePath = "";
 
@@ -144,27 +144,27 @@ namespace ZENVIVIK
                 // row only.
                 try
                 {
-                    dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 40;
+                    setCell(row, "ProgressCol", 40);
                     updateConfigFile(ap, configFilePath);
                 }
                 catch (Exception)
                 {
-                    dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-                    dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", "");
+                    setCell(row, "ProgressCol", 100);
+                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                     return;
                 }
-                dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 50;
-                dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_APPLYING", "");
+                setCell(row, "ProgressCol", 50);
+                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_APPLYING", ""));
                 Thread.Yield();
                 if (upload(ap, configFilePath))
                 {
-                    dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 70;
-                    dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_REBOOTING", "");
+                    setCell(row, "ProgressCol", 70);
+                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_REBOOTING", ""));
                     Thread.Yield();
                     // When icmpTrap returns false it has already marked the row failed.
                     if (icmpTrap(ap, row))
                     {
-                        dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 95;
+                        setCell(row, "ProgressCol", 95);
 
                         string newChannelValue = "";
                         newChannelValue = _getNewValueOfChannel(ap);
@@ -172,28 +172,36 @@ namespace ZENVIVIK
                         // and the shared AP list is left unchanged.
                         if (string.IsNullOrEmpty(newChannelValue))
                         {
-                            dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-                            dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", "");
+                            setCell(row, "ProgressCol", 100);
+                            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                             return;
                         }
                         ap.setChannel(newChannelValue);
                         Resource.getInstance().getAPList().Update(ap);
 
-                        dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-                        dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS", "");
+                        setCell(row, "ProgressCol", 100);
+                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS", ""));
                     }
                 }
                 else
                 {
-                    dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-                    dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", "");
+                    setCell(row, "ProgressCol", 100);
+                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                 }
             }
             else
             {
-                dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-                dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", "");
+                setCell(row, "ProgressCol", 100);
+                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
             }
+        }
+
+        private void setCell(int row, string col, object value)
+        {
+            if (dgvApplyConfigurationList.InvokeRequired)
+                dgvApplyConfigurationList.Invoke((MethodInvoker)delegate { setCell(row, col, value); });
+            else
+                dgvApplyConfigurationList.Rows[row].Cells[col].Value = value;
         }
 
         /// <summary>
@@ -284,10 +292,10 @@ namespace ZENVIVIK
                 }
                 finally
                 {
-                    response.Dispose();
                     retrycount++;
                 }
             }
+            response.Dispose();
             // channels parsing
             // as purpose of apply-configuration
             if (Resource.getInstance().getValue("RADIO_TYPE_" + ap.getName(), "") == "2")
@@ -467,11 +475,11 @@ namespace ZENVIVIK
             flowICMP = ui.run();
             if (flowICMP == ICMP_REBOOT)
             {
-                dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 90;
+                setCell(row, "ProgressCol", 90);
                 return true;
             }
-            dgvApplyConfigurationList.Rows[row].Cells["ProgressCol"].Value = 100;
-            dgvApplyConfigurationList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", "");
+            setCell(row, "ProgressCol", 100);
+            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
 
             return false;
         }
