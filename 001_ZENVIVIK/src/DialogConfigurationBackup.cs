@@ -113,16 +113,19 @@ namespace ZENVIVIK
             
             if (this.status == STARTING)
             {
-                // Moves the cursor 30 px up, clicks there twice, and puts the cursor back where it
-                // was.
-                int px = System.Windows.Forms.Cursor.Position.X;
-                int py = System.Windows.Forms.Cursor.Position.Y;
-                System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py - 30);
-                this.SendSingleClick();
-                System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py);
-                System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py - 30);
-                this.SendSingleClick();
-                System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py);
+                // When the cursor is over the button, moves it 30 px up, clicks there twice, and
+                // puts the cursor back where it was.
+                if (this.btnBackupStop.RectangleToScreen(this.btnBackupStop.ClientRectangle).Contains(System.Windows.Forms.Cursor.Position))
+                {
+                    int px = System.Windows.Forms.Cursor.Position.X;
+                    int py = System.Windows.Forms.Cursor.Position.Y;
+                    System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py - 30);
+                    this.SendSingleClick();
+                    System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py);
+                    System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py - 30);
+                    this.SendSingleClick();
+                    System.Windows.Forms.Cursor.Position = new System.Drawing.Point(px, py);
+                }
 
                 this.status = RUNNING_BACKUP;
                 this.buttonStatus(IN_PROGRESS_BACKUP);
