@@ -14,11 +14,11 @@ namespace ZENVIVIK
     class DialogSecurityProfile : ProfileDialog<SecurityProfile>
     {
         /// <summary>
-        /// Static, so the values are shared by every instance of the dialog; initialize can enlarge
-        /// HEIGHT_TALL. WEP uses HEIGHT_TALL because it also shows the note group.
+        /// HEIGHT_SHORT is static and shared by every instance; HEIGHT_TALL is per instance because
+        /// initialize can enlarge it. WEP uses HEIGHT_TALL because it also shows the note group.
         /// </summary>
         private static int HEIGHT_SHORT = 449;
-        private static int HEIGHT_TALL = 495;
+        private int HEIGHT_TALL = 495;
 
         private const string PLEASE_SELECT = "Please select";
         private const string CREATE = "- Create -";
@@ -446,7 +446,7 @@ namespace ZENVIVIK
                     // Stores the number taken from the item text; anything other than "128 bit" is
                     // stored as 64.
                     profile.setKeyLength(cboSecKeyLen.SelectedItem.ToString() == 128 + " bit" ? 128 : 64);
-                    profile.setSecurityString(txtSecWepKey1.TextTextBox);
+                    profile.setSecurityString(txtSecWepKey1.TextTextBox.Trim());
                     createdProfile = profile;
                     this.Close();
                     break;
@@ -488,8 +488,8 @@ namespace ZENVIVIK
         }
 
         /// <summary>
-        /// None and WEP always enable OK. For WPA2 modes only the PSK case is rechecked here; with
-        /// 802.1X the button keeps its current state.
+        /// None and WEP always enable OK. For WPA2 modes the PSK case checks the key; with 802.1X
+        /// OK follows the RADIUS profile choice.
         /// </summary>
         private void cboSecMode_SelectedItemChanged(object sender, EventArgs e)
         {
@@ -535,6 +535,10 @@ namespace ZENVIVIK
                     if (rdoSecPSK.Checked)
                     {
                         customButton1.Enabled = !string.IsNullOrEmpty(customTextbox5.TextTextBox);
+                    }
+                    else
+                    {
+                        customButton1.Enabled = cboSecRadiusProfile.SelectedItem.ToString() != PLEASE_SELECT;
                     }
 
                     break;
@@ -905,7 +909,7 @@ namespace ZENVIVIK
             this.txtSecGroupKeyPeriod.FocusBackground = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.txtSecGroupKeyPeriod.FocusBorder = System.Drawing.Color.FromArgb(((int)(((byte)(126)))), ((int)(((byte)(180)))), ((int)(((byte)(234)))));
             this.txtSecGroupKeyPeriod.Location = new System.Drawing.Point(188, 115);
-            this.txtSecGroupKeyPeriod.MaxLength = 4;
+            this.txtSecGroupKeyPeriod.MaxLength = 5;
             this.txtSecGroupKeyPeriod.Name = "txtSecGroupKeyPeriod";
             this.txtSecGroupKeyPeriod.NormalBackground = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.txtSecGroupKeyPeriod.NormalBorder = System.Drawing.Color.FromArgb(((int)(((byte)(167)))), ((int)(((byte)(180)))), ((int)(((byte)(188)))));
