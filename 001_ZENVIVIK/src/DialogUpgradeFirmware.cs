@@ -145,16 +145,20 @@ namespace ZENVIVIK
             if (status == STARTING)
             {
                 int row = 0;
-                Point pt = Cursor.Position;
-                int x = pt.X;
-                int y = Cursor.Position.Y;
-                Cursor.Position = new Point(x, y - 30);
-                SendSingleClick();
-                Cursor.Position = new Point(x, y);
+                // Only when the cursor is over the button, as in the backup dialog.
+                if (btnUpgradeStop.RectangleToScreen(btnUpgradeStop.ClientRectangle).Contains(Cursor.Position))
+                {
+                    Point pt = Cursor.Position;
+                    int x = pt.X;
+                    int y = Cursor.Position.Y;
+                    Cursor.Position = new Point(x, y - 30);
+                    SendSingleClick();
+                    Cursor.Position = new Point(x, y);
 
-                Cursor.Position = new Point(x, y - 30);
-                SendSingleClick();
-                Cursor.Position = new Point(x, y);
+                    Cursor.Position = new Point(x, y - 30);
+                    SendSingleClick();
+                    Cursor.Position = new Point(x, y);
+                }
 
                 status = RUNNING_UPGRADE;
                 buttonStatus(IN_PROGRESS_UPGRADE);
@@ -266,10 +270,15 @@ namespace ZENVIVIK
             uint times = 0;                 // Number of checking, carried into and out of FlowCredential
 
             string ipAddress = ap.getIP();
+            string dstFile = Resource.getInstance().getValue("FIRMWARE_UPGRADE_" + ap.getName());
+            if (string.IsNullOrEmpty(dstFile))
+            {
+                dstFile = Path.GetFileName(srcFile);
+            }
             // Progress stages are 30 while transmitting, 70 while rebooting, 90 after the reboot
             // check, 95 while reading the version, and 100 on success or failure.
-            dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 30;
-            dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_TRANSMITTING");
+            setCell(row, "ProgressCol", 30);
+            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_TRANSMITTING"));
             
             int processFtp = 0;
             FlowCredential flow = new FlowCredential(ap);
@@ -290,8 +299,8 @@ namespace ZENVIVIK
                 // Analyze and Rollback
                 if (processFtp == 0)
                 {
-                    dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 70;
-                    dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_REBOOTING");
+                    setCell(row, "ProgressCol", 70);
+                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_REBOOTING"));
 
                     // Wait until the AP reboots
                     if (icmpTrap(ap, row, true) == false)
@@ -300,21 +309,21 @@ namespace ZENVIVIK
                     }
 
                     // Show progress of updating and show new firmware version
-                    dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 95;
+                    setCell(row, "ProgressCol", 95);
                     string newFirmwareVersion = "";
                     newFirmwareVersion = this._getNewFirmwareVersion(ap);
                     if (string.IsNullOrEmpty(newFirmwareVersion))
                     {
-                        dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 100;
-                        dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL");
+                        setCell(row, "ProgressCol", 100);
+                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                         // This break leaves processFtp at 0, so the check after the loop will not
                         // overwrite the FAIL status.
                         break;
                     }
                     ap.setFirmwareVersion(newFirmwareVersion);
                     Resource.getInstance().getAPList().Update(ap);
-                    dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 100;
-                    dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_SUCCESS");
+                    setCell(row, "ProgressCol", 100);
+                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_SUCCESS"));
                 }
                 else if (processFtp == 2)
                 {
@@ -332,8 +341,8 @@ namespace ZENVIVIK
                     if (i > 120)
                     {
                         Thread.Sleep(500);
-                        dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 100;
-                        dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL");
+                        setCell(row, "ProgressCol", 100);
+                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                         break;
                     }
                     else
@@ -355,8 +364,24 @@ namespace ZENVIVIK
             // successful transfer.
             if (processFtp != FTPAPI.FTPAPI_SUCCESS || flow.canceledInput == true)
             {
-                dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 100;
-                dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL");
+                setCell(row, "ProgressCol", 100);
+                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
+            }
+        }
+
+        private void setCell(int row, string column, object value)
+        {
+            if (dgvUpgradeList.IsDisposed)
+            {
+                return;
+            }
+            if (dgvUpgradeList.InvokeRequired)
+            {
+                dgvUpgradeList.Invoke((MethodInvoker)delegate { dgvUpgradeList.Rows[row].Cells[column].Value = value; });
+            }
+            else
+            {
+                dgvUpgradeList.Rows[row].Cells[column].Value = value;
             }
         }
 
@@ -396,10 +421,10 @@ namespace ZENVIVIK
                 }
                 finally
                 {
-                    target.Dispose();
                     i++;
                 }
             }
+            target.Dispose();
        
             return _newFirmwareVersion;
         }
@@ -416,13 +441,13 @@ namespace ZENVIVIK
             // failed.
             if (icmpResult == ICMP_REBOOT)
             {
-                dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 90;
+                setCell(row, "ProgressCol", 90);
                 return true;
             }
             else
             {
-                dgvUpgradeList.Rows[row].Cells["ProgressCol"].Value = 100;
-                dgvUpgradeList.Rows[row].Cells["StatusCol"].Value = Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL");
+                setCell(row, "ProgressCol", 100);
+                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                 return false;
             }
         }
