@@ -141,13 +141,13 @@ namespace ZENVIVIK {
 		public IniConfigFile(string path) : base(path) {
 			try {
 				radioCount = 1;
-				if(map.ContainsKey(RADIO_COUNT_2)) {
+				if(map.ContainsKey(RADIO_COUNT_3)) {
 					// The radio count depends only on which AP_RADIO_ID_n keys exist; their values
-					// are never read. AP_RADIO_ID_2 means two radios, otherwise AP_RADIO_ID_3
-					// means three, otherwise one.
-					radioCount = 2;
-				} else if(map.ContainsKey(RADIO_COUNT_3)) {
+					// are never read. AP_RADIO_ID_3 means three radios, otherwise AP_RADIO_ID_2
+					// means two, otherwise one.
 					radioCount = 3;
+				} else if(map.ContainsKey(RADIO_COUNT_2)) {
+					radioCount = 2;
 				}
 				// Each radio has 8 SSID slots, so two radios give 16. update() writes no more
 				// SSIDs than this.
@@ -571,12 +571,11 @@ namespace ZENVIVIK {
 
 					RADIUSProfile rs		= null;
 					SecurityProfile ss		= ssList.getProfile(ssidProfileList[index].getSecurityProfile(), ssidProfileList[index].getModel());
+					// The RADIUS profile is looked up for every SSID, so SSIDs that share a
+					// security profile all reference the same RADIUS profile.
+					if(ss != null) rs = rsList.getProfile(ss.getRadiusProfile(), ss.getModel());
 					if(ss != null && !usedSsList.Contains(ss)) {
 						usedSsList.Add(ss);
-						// The RADIUS profile is looked up only when this security profile is first
-						// added. A later SSID that shares the same security profile keeps rs null
-						// here.
-						rs = rsList.getProfile(ss.getRadiusProfile(), ss.getModel());
 						// Only WPA-family modes carry a RADIUS profile into the file. For None and
 						// WEP the RADIUS profile is dropped.
 						if(ss.getMode().StartsWith(SEC_MODE_WPA) && rs != null && !usedRsList.Contains(rs)) {
