@@ -42,6 +42,11 @@ namespace ZENVIVIK{
         /// DataLine, which constitutes a key-value pair.
         /// </summary>
         protected Dictionary<String, Line> map;
+
+        /// <summary>
+        /// The ordinal number given to the next added line.
+        /// </summary>
+        private int nextOrdinal;
     
         /// <summary>
         /// Parses a stream as an INI file.
@@ -77,6 +82,7 @@ namespace ZENVIVIK{
                         map.Add(dataLine.getKey(), dataLine);
                     }
                     ordinal++;
+                    nextOrdinal = ordinal;
                 }
             }
             catch(Exception e){
@@ -185,10 +191,10 @@ namespace ZENVIVIK{
             if(key == null) throw new ArgumentNullException("key");
             if(key.Length == 0) throw new ArgumentException("The key must not be empty.");
             if(value == null) throw new ArgumentNullException("value");
-            // map.Count as the new ordinal can equal an existing ordinal after removals. For
-            // example, 3 lines, remove ordinal 1, then add gets 2, the same as the last line, and
-            // their save order becomes undefined.
-            map.Add(key, new DataLine(key + DataLine.SEPARATOR + value, map.Count));
+            // The new line takes the next unused ordinal, so it sorts after every existing line,
+            // even after removals.
+            map.Add(key, new DataLine(key + DataLine.SEPARATOR + value, nextOrdinal));
+            nextOrdinal++;
         }
 
     
