@@ -803,7 +803,8 @@ namespace ZENVIVIK
         } // end setSSID
 
         /// <summary>
-        /// An empty, whitespace or null name skips every check and is stored as given. This is how
+        /// An empty, whitespace or null name skips every check. Empty or whitespace is stored as
+        /// given and null is stored as SECURITY_DEFAULT_VALUE. This is how
         /// the profile is cleared back to SECURITY_DEFAULT_VALUE.
         /// </summary>
         public void setSecurityProfile(string securityProfile)
@@ -835,7 +836,7 @@ namespace ZENVIVIK
                 }
             }
 
-            this.securityProfile = securityProfile;
+            this.securityProfile = securityProfile ?? SECURITY_DEFAULT_VALUE;
         } // end setSecurityProfile
 
         public void setMACFilteringProfile(string macFilteringProfile)
