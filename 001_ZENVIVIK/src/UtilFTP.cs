@@ -210,7 +210,7 @@ namespace ZENVIVIK
                     }
 
                     // Open source file.
-                    this.fileStream = new FileStream(this.srcFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    this.fileStream = new FileStream(this.srcFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     
                     // Open target file
                     this.stream = this.ftp.OpenWrite(file, FtpDataType.Binary);
