@@ -131,10 +131,10 @@ namespace ZENVIVIK
                 }
                 catch (Exception) { reply = null; }
 
-                // Checked before the reply, so a time limit that expires while the device is back
-                // up still returns REBOOT, without knowing the device came back.
-                if (this.timerStopping)
-                    break;
+                // Checked before the reply; a time limit that expires without a successful reply
+                // returns the time-out code.
+                if (this.timerStopping && (reply == null || reply.Status != IPStatus.Success))
+                    return ICMP_NOTHING;
                 
                 Thread.Yield();
                 // The first successful reply after the outage counts as the device being back up.
