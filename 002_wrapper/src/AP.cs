@@ -25,6 +25,7 @@ namespace wrapper
             selsavo.AP* ap = this.ap;
             if (ap != null)
             {
+                this.ap = null;
                 Module1.AP_Delete(ap);
                 Module1.delete(ap);
             }
