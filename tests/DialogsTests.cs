@@ -91,6 +91,28 @@ public class DialogsTests : IDisposable
         Assert.Equal(channels, ap.getChannel());
     }
 
+    // The INI file the apply job writes (as its updateConfigFile does): two SSIDs on one 802.1X security
+    // profile both point at its RADIUS profile, and a file with radios 2 and 3 takes an SSID on radio 3.
+    [Fact]
+    public void ApplyFileLinksEachSsidToItsRadiusProfileAndFillsAThirdRadio()
+    {
+        wrapper.AP ap = Ap(LabAP1, "LabAP1", "1234");
+        new FlowCopyProfile(new List<wrapper.AP> { ap }).run();
+        SSIDProfile office = Resource.getInstance().getSSIDList().getProfile("LabOffice", "LabAP1");
+        string path = Path.Combine(dir, "apply.ini");
+        File.Copy(Path.Combine(Repo(), "stubs", "AccessPoint", "ap.ini"), path);
+
+        ConfigFile file = ConfigFileCreator.create(path, "LabAP1");
+        file.update(new List<SSIDProfile> { office, office }, new[] { true }, new[] { "6" }, new[] { "" });
+        Assert.Equal(new[] { "1", "1" }, new[] { ((IniFile)file).getValue("AP_RAD_PROFILE_1"), ((IniFile)file).getValue("AP_RAD_PROFILE_2") });
+
+        File.WriteAllLines(path, new[] { "AP_RADIO_ID_1=1", "AP_RADIO_ID_2=1", "AP_RADIO_ID_3=1",
+            "VAP_LIST_1=1,2,3,4,5,6,7,8", "VAP_LIST_2=9,10,11,12,13,14,15,16", "VAP_LIST_3=17,18,19,20,21,22,23,24" });
+        file = ConfigFileCreator.create(path, "LabAP1");
+        file.update(new List<SSIDProfile>(new SSIDProfile[17]), new[] { true, true, true }, new[] { "", "" }, new[] { "" });
+        Assert.Equal("_17,18,19,20,21,22,23,24", ((IniFile)file).getValue("VAP_LIST_3"));
+    }
+
     [Theory]
     [InlineData("btnRetry", 4, true)]
     [InlineData("btnRemove", 3, false)]

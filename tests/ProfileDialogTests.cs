@@ -217,6 +217,24 @@ public class ProfileDialogTests : IDisposable
         Assert.Equal("8 chars!", Resource.getInstance().getSecurityList().getProfile("Sec1", MODEL).getPreSharedKey());
     }
 
+    // With 802.1X and no RADIUS profile picked, OK stays off, also after a detour through WEP.
+    [Fact]
+    public void OkOf8021XWaitsForARadiusProfileAfterAModeSwitch()
+    {
+        Host(MODEL);
+        Open(1);
+        Press("btnCreate", d =>
+        {
+            var mode = (CustomComboBox)C(d, "cboSecMode");
+            mode.SelectedItem = "WPA2";
+            Check(d, "rdoSecRadiusProfile");
+            Assert.False(C(d, "customButton1").Enabled);
+            mode.SelectedItem = "WEP";
+            mode.SelectedItem = "WPA2";
+            Assert.False(C(d, "customButton1").Enabled);
+        });
+    }
+
     // The MAC address dialog opens from Edit of a row of the MAC filter profile dialog.
     [Fact]
     public void BadMacIsRefusedAndHyphensBecomeColons()
