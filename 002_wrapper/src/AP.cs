@@ -42,7 +42,7 @@ namespace wrapper
                 Module1.delete(ap);
             }
         }
-        public AP_VRESION getVersion()
+        public AP_VERSION getVersion()
         {
             selsavo.AP* ap = this.ap;
             // Major and minor are read as 32-bit ints at byte offsets 244 and 248 of the native
@@ -50,7 +50,7 @@ namespace wrapper
             selsavo.AP_MAJOR_VERSION ver_major = (selsavo.AP_MAJOR_VERSION)(*((Int32*)((Int64)ap + 244)));
             selsavo.AP_MINOR_VERSION ver_minor = (selsavo.AP_MINOR_VERSION)(*((Int32*)((Int64)ap + 248)));
 
-            wrapper.AP_VRESION version = new AP_VRESION(ver_major, ver_minor);
+            wrapper.AP_VERSION version = new AP_VERSION(ver_major, ver_minor);
             return version;
         }
 

@@ -27,10 +27,10 @@ namespace selsavo
     }
 
     /// <summary>
-    /// Major at byte 0 and minor at byte 4, as wrapper.AP_VRESION reads them.
+    /// Major at byte 0 and minor at byte 4, as wrapper.AP_VERSION reads them.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    public struct AP_VRESION
+    public struct AP_VERSION
     {
         public AP_MAJOR_VERSION major;
         public AP_MINOR_VERSION minor;
@@ -53,7 +53,7 @@ namespace selsavo
         [FieldOffset(56)] public IntPtr password;
         [FieldOffset(64)] public IntPtr supportChannel1;
         [FieldOffset(72)] public IntPtr supportChannel2;
-        [FieldOffset(244)] public AP_VRESION version;
+        [FieldOffset(244)] public AP_VERSION version;
     }
 
     /// <summary>

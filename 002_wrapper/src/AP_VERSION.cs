@@ -9,24 +9,24 @@ namespace wrapper
     /// Holds a major/minor pair copied out of native values; it owns no native memory, so disposal
     /// does nothing.
     /// </summary>
-    public unsafe class AP_VRESION : IDisposable
+    public unsafe class AP_VERSION : IDisposable
     {
         public AP_MAJOR_VERSION vMajor;
         public AP_MINOR_VERSION vMinor;
 
-        public AP_VRESION(selsavo.AP_MAJOR_VERSION major, selsavo.AP_MINOR_VERSION minor)
+        public AP_VERSION(selsavo.AP_MAJOR_VERSION major, selsavo.AP_MINOR_VERSION minor)
         {
             vMajor = (AP_MAJOR_VERSION)major;
             vMinor = (AP_MINOR_VERSION)minor;
         }
-        public AP_VRESION(selsavo.AP_VRESION* ver)
+        public AP_VERSION(selsavo.AP_VERSION* ver)
         {
             // Major is the first 32-bit int at the pointer; minor is the next int, 4 bytes further
             // on.
             vMajor = (AP_MAJOR_VERSION)(*(int*)(ver));
             vMinor = (AP_MINOR_VERSION)(*(int*)((Int64)ver + 4));
         }
-        public AP_VRESION()
+        public AP_VERSION()
         {
             // Without a source, both parts start as unknown.
             vMajor = AP_MAJOR_VERSION.VER_MAJOR_UNKNOWN;
