@@ -22,7 +22,7 @@ public class LibsTests
     public void FtpUploadTellsARefusedLoginApart()
     {
         // The access-point stand-in alone on a loopback address (FTP on port 21: run as root).
-        string ip = "127.77.0." + new Random().Next(2, 250), cfg = Path.Combine(Repo(), "001_ZENVIVIK", "config.cfg");
+        string ip = "127.77.0." + new Random().Next(2, 250), cfg = Path.Combine(Repo(), "ZENVIVIK", "config.cfg");
         var info = new ProcessStartInfo("mono", "AccessPoint.exe \"" + cfg + "\" admin 1234 lo " + ip + "=LabAP1")
             { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
         using (Process ap = Process.Start(info))

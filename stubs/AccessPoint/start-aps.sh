@@ -19,7 +19,7 @@ ip -n zap link set lo up
 ip -n zap addr add 10.77.41.2/24 dev zap1
 ip -n zap link set zap1 up
 for n in 11 12 13; do ip -n zap addr add 10.77.41.$n/32 dev zap1; done
-ip netns exec zap mono "$exe" "${AP_CONFIG:-$here/../../001_ZENVIVIK/config.cfg}" "${AP_USER:-admin}" "${AP_PASSWORD:-1234}" zap1 \
+ip netns exec zap mono "$exe" "${AP_CONFIG:-$here/../../ZENVIVIK/config.cfg}" "${AP_USER:-admin}" "${AP_PASSWORD:-1234}" zap1 \
     10.77.41.11=LabAP1 10.77.41.12=LabAP2 10.77.41.13=LabAP3 > /tmp/zap-aps.log 2>&1 &
 for i in $(seq 100); do
     grep -q '^ready' /tmp/zap-aps.log && exit 0

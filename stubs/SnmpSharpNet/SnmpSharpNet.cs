@@ -1,4 +1,4 @@
-// A stand-in for the SnmpSharpNet library, written from its callers in 001_ZENVIVIK: SNMP v1/v2c
+// A stand-in for the SnmpSharpNet library, written from its callers in ZENVIVIK: SNMP v1/v2c
 // messages really encoded and decoded in BER, and a UDP client that sends a GET and waits for the reply.
 //
 // Public API (also used by the access-point stand-in in stubs/AccessPoint):
