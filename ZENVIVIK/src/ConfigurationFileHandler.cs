@@ -181,8 +181,7 @@ namespace ZENVIVIK
         /// </summary>
         private void updateSSIDProfile(string ssidProfileName, int index)
         {
-            SSIDProfile ssidProfile = new SSIDProfile();
-            ssidProfile = Resource.getInstance().getSSIDList().getProfile(ssidProfileName, modelName);
+            SSIDProfile ssidProfile = Resource.getInstance().getSSIDList().getProfile(ssidProfileName, modelName);
 
             string securityProfileName = ssidProfile.getSecurityProfile();
             string macFilteringProfileName = ssidProfile.getMACFilteringProfile();
@@ -303,8 +302,7 @@ namespace ZENVIVIK
 
         private void updateSecurityProfile(string securityProfileName, int index)
         {
-            SecurityProfile securityProfile = new SecurityProfile();
-            securityProfile = Resource.getInstance().getSecurityList().getProfile(securityProfileName, modelName);
+            SecurityProfile securityProfile = Resource.getInstance().getSecurityList().getProfile(securityProfileName, modelName);
             // The index argument is replaced by the profile's 1-based position in the shared
             // security list. Every SEC_* key below is numbered by that position, whatever the
             // caller passed in.
@@ -403,8 +401,7 @@ namespace ZENVIVIK
 
         private void updateMacFilterProfile(string macFilterProfileName, int index)
         {
-            MACFilteringProfile macFilterProfile = new MACFilteringProfile();
-            macFilterProfile = Resource.getInstance().getMACFilterList().getProfile(macFilterProfileName, modelName);
+            MACFilteringProfile macFilterProfile = Resource.getInstance().getMACFilterList().getProfile(macFilterProfileName, modelName);
             // The index argument is replaced by the profile's 1-based position in the shared MAC
             // filter list.
             index = Resource.getInstance().getMACFilterList().getIndexOf(macFilterProfile) + 1;
@@ -465,8 +462,7 @@ namespace ZENVIVIK
 
         private void updateL2isolationProfile(string l2IsolationProfileName, int index)
         {
-            L2IsolationProfile l2IsolationProfile = new L2IsolationProfile();
-            l2IsolationProfile = Resource.getInstance().getL2IsolationList().getProfile(l2IsolationProfileName, modelName);
+            L2IsolationProfile l2IsolationProfile = Resource.getInstance().getL2IsolationList().getProfile(l2IsolationProfileName, modelName);
             // The index argument is replaced by the profile's 1-based position in the shared
             // isolation list. The INI branch below does not use it.
             index = Resource.getInstance().getL2IsolationList().getIndexOf(l2IsolationProfile) + 1;
@@ -502,8 +498,7 @@ namespace ZENVIVIK
 
         private void updateRadiusProfile(string radiusProfileName, int index)
         {
-            RADIUSProfile radiusProfile = new RADIUSProfile();
-            radiusProfile = Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName);
+            RADIUSProfile radiusProfile = Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName);
             // Here the index is the list position with no +1, so RAD_* keys are numbered from the
             // same base as getIndexOf returns.
             int securityIndex = index;

@@ -78,8 +78,7 @@ namespace ZENVIVIK
             {
                 FlowAPDiscovering flowAPDiscovering = new FlowAPDiscovering();
                 flowAPDiscovering.run();
-                List<AP> registeredAPList = new List<AP>();
-                registeredAPList = flowAPDiscovering.getRegisteredAPList();
+                List<AP> registeredAPList = flowAPDiscovering.getRegisteredAPList();
 
                 // Drops discovered APs that are already in the list. The index steps back after a
                 // removal because the next item has shifted into slot i.
