@@ -23,7 +23,7 @@ namespace ZENVIVIK
             // When the button panel is shown, the gradient is sized to the form height minus
             // ExcessSpacing (83 by default), so the colour ramp finishes above the strip; below
             // that point the brush's tiling continues the pattern.
-            int val = ShowButtonPanel ? (int)this.Height - ExcessSpacing : (int)this.Height;
+            int val = ShowButtonPanel ? this.Height - ExcessSpacing : this.Height;
 
             /*Variables*/
             Graphics g = pevent.Graphics;
