@@ -804,8 +804,8 @@ namespace ZENVIVIK
 
         /// <summary>
         /// An empty, whitespace or null name skips every check. Empty or whitespace is stored as
-        /// given and null is stored as SECURITY_DEFAULT_VALUE. This is how
-        /// the profile is cleared back to SECURITY_DEFAULT_VALUE.
+        /// given and null is stored as SECURITY_DEFAULT_VALUE. This is how the profile is cleared
+        /// back to SECURITY_DEFAULT_VALUE.
         /// </summary>
         public void setSecurityProfile(string securityProfile)
         {
