@@ -181,6 +181,26 @@ namespace ZENVIVIK
             base.Hide();
         }
 
+        /// <summary>
+        /// Sets one cell's value from any thread: a worker's call runs on the grid's thread. A grid
+        /// already disposed (its dialog closed) is left alone.
+        /// </summary>
+        public void setCellValue(int row, string column, object value)
+        {
+            if (IsDisposed)
+            {
+                return;
+            }
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate { Rows[row].Cells[column].Value = value; });
+            }
+            else
+            {
+                Rows[row].Cells[column].Value = value;
+            }
+        }
+
         /* This method controlls the check box header cells at once. */
         public void checkAll(Boolean check)
         {

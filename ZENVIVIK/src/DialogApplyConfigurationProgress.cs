@@ -129,8 +129,8 @@ namespace ZENVIVIK
         /// </summary>
         private void applyConfig(AP ap, int row)
         {
-            setCell(row, "ProgressCol", 30);
-            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_COMPILING", ""));
+            dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 30);
+            dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_COMPILING", ""));
 
             string configFilePath = "";
 
@@ -144,27 +144,27 @@ namespace ZENVIVIK
                 // row only.
                 try
                 {
-                    setCell(row, "ProgressCol", 40);
+                    dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 40);
                     updateConfigFile(ap, configFilePath);
                 }
                 catch (Exception)
                 {
-                    setCell(row, "ProgressCol", 100);
-                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
+                    dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+                    dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                     return;
                 }
-                setCell(row, "ProgressCol", 50);
-                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_APPLYING", ""));
+                dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 50);
+                dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_APPLYING", ""));
                 Thread.Yield();
                 if (upload(ap, configFilePath))
                 {
-                    setCell(row, "ProgressCol", 70);
-                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_REBOOTING", ""));
+                    dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 70);
+                    dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_REBOOTING", ""));
                     Thread.Yield();
                     // When icmpTrap returns false it has already marked the row failed.
                     if (icmpTrap(ap, row))
                     {
-                        setCell(row, "ProgressCol", 95);
+                        dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 95);
 
                         string newChannelValue = "";
                         newChannelValue = _getNewValueOfChannel(ap);
@@ -172,36 +172,28 @@ namespace ZENVIVIK
                         // and the shared AP list is left unchanged.
                         if (string.IsNullOrEmpty(newChannelValue))
                         {
-                            setCell(row, "ProgressCol", 100);
-                            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
+                            dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+                            dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                             return;
                         }
                         ap.setChannel(newChannelValue);
                         Resource.getInstance().getAPList().Update(ap);
 
-                        setCell(row, "ProgressCol", 100);
-                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS", ""));
+                        dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+                        dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_SUCCESS", ""));
                     }
                 }
                 else
                 {
-                    setCell(row, "ProgressCol", 100);
-                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
+                    dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+                    dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
                 }
             }
             else
             {
-                setCell(row, "ProgressCol", 100);
-                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
+                dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+                dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
             }
-        }
-
-        private void setCell(int row, string col, object value)
-        {
-            if (dgvApplyConfigurationList.InvokeRequired)
-                dgvApplyConfigurationList.Invoke((MethodInvoker)delegate { setCell(row, col, value); });
-            else
-                dgvApplyConfigurationList.Rows[row].Cells[col].Value = value;
         }
 
         /// <summary>
@@ -475,11 +467,11 @@ namespace ZENVIVIK
             flowICMP = ui.run();
             if (flowICMP == ICMP_REBOOT)
             {
-                setCell(row, "ProgressCol", 90);
+                dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 90);
                 return true;
             }
-            setCell(row, "ProgressCol", 100);
-            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
+            dgvApplyConfigurationList.setCellValue(row, "ProgressCol", 100);
+            dgvApplyConfigurationList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_APPLY_CONFIG_PROGRESS_DGV_APPLY_CONFIG_LIST_STATUSCOL_FAIL", ""));
 
             return false;
         }

@@ -277,8 +277,8 @@ namespace ZENVIVIK
             }
             // Progress stages are 30 while transmitting, 70 while rebooting, 90 after the reboot
             // check, 95 while reading the version, and 100 on success or failure.
-            setCell(row, "ProgressCol", 30);
-            setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_TRANSMITTING"));
+            dgvUpgradeList.setCellValue(row, "ProgressCol", 30);
+            dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_TRANSMITTING"));
             
             int processFtp = 0;
             FlowCredential flow = new FlowCredential(ap);
@@ -299,8 +299,8 @@ namespace ZENVIVIK
                 // Analyze and Rollback
                 if (processFtp == 0)
                 {
-                    setCell(row, "ProgressCol", 70);
-                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_REBOOTING"));
+                    dgvUpgradeList.setCellValue(row, "ProgressCol", 70);
+                    dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_REBOOTING"));
 
                     // Wait until the AP reboots
                     if (icmpTrap(ap, row, true) == false)
@@ -309,21 +309,21 @@ namespace ZENVIVIK
                     }
 
                     // Show progress of updating and show new firmware version
-                    setCell(row, "ProgressCol", 95);
+                    dgvUpgradeList.setCellValue(row, "ProgressCol", 95);
                     string newFirmwareVersion = "";
                     newFirmwareVersion = this._getNewFirmwareVersion(ap);
                     if (string.IsNullOrEmpty(newFirmwareVersion))
                     {
-                        setCell(row, "ProgressCol", 100);
-                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
+                        dgvUpgradeList.setCellValue(row, "ProgressCol", 100);
+                        dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                         // This break leaves processFtp at 0, so the check after the loop will not
                         // overwrite the FAIL status.
                         break;
                     }
                     ap.setFirmwareVersion(newFirmwareVersion);
                     Resource.getInstance().getAPList().Update(ap);
-                    setCell(row, "ProgressCol", 100);
-                    setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_SUCCESS"));
+                    dgvUpgradeList.setCellValue(row, "ProgressCol", 100);
+                    dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_SUCCESS"));
                 }
                 else if (processFtp == 2)
                 {
@@ -341,8 +341,8 @@ namespace ZENVIVIK
                     if (i > 120)
                     {
                         Thread.Sleep(500);
-                        setCell(row, "ProgressCol", 100);
-                        setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
+                        dgvUpgradeList.setCellValue(row, "ProgressCol", 100);
+                        dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                         break;
                     }
                     else
@@ -364,24 +364,8 @@ namespace ZENVIVIK
             // successful transfer.
             if (processFtp != FTPAPI.FTPAPI_SUCCESS || flow.canceledInput == true)
             {
-                setCell(row, "ProgressCol", 100);
-                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
-            }
-        }
-
-        private void setCell(int row, string column, object value)
-        {
-            if (dgvUpgradeList.IsDisposed)
-            {
-                return;
-            }
-            if (dgvUpgradeList.InvokeRequired)
-            {
-                dgvUpgradeList.Invoke((MethodInvoker)delegate { dgvUpgradeList.Rows[row].Cells[column].Value = value; });
-            }
-            else
-            {
-                dgvUpgradeList.Rows[row].Cells[column].Value = value;
+                dgvUpgradeList.setCellValue(row, "ProgressCol", 100);
+                dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
             }
         }
 
@@ -441,13 +425,13 @@ namespace ZENVIVIK
             // failed.
             if (icmpResult == ICMP_REBOOT)
             {
-                setCell(row, "ProgressCol", 90);
+                dgvUpgradeList.setCellValue(row, "ProgressCol", 90);
                 return true;
             }
             else
             {
-                setCell(row, "ProgressCol", 100);
-                setCell(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
+                dgvUpgradeList.setCellValue(row, "ProgressCol", 100);
+                dgvUpgradeList.setCellValue(row, "StatusCol", Resource.getInstance().getMsg("IDS_DLG_UPGRADEFIRMWARE_DGV_UPGRADELIST_STATUSCOL_FAIL"));
                 return false;
             }
         }
