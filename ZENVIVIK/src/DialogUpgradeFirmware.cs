@@ -18,7 +18,6 @@ namespace ZENVIVIK
         private int status = STARTING;
 
         private string srcFile = "";
-        private string dstFile = "";
         public static Semaphore _pool = null;
 
         private const uint MouseEventLeftDown = 0x02;
@@ -173,12 +172,6 @@ namespace ZENVIVIK
                         ap.setPassword(Resource.getInstance().getPassword());
                     }
                     
-                    // Expect Workflow: Dependence is on options of configuration
-                    dstFile = Resource.getInstance().getValue("FIRMWARE_UPGRADE_" + ap.getName());
-                    if (string.IsNullOrEmpty(dstFile))
-                    {
-                        dstFile = Path.GetFileName(srcFile);
-                    }
                     started = false;
 
                     lstThread.Add(new Thread(() =>
@@ -270,6 +263,7 @@ namespace ZENVIVIK
             uint times = 0;                 // Number of checking, carried into and out of FlowCredential
 
             string ipAddress = ap.getIP();
+            // Expect Workflow: Dependence is on options of configuration
             string dstFile = Resource.getInstance().getValue("FIRMWARE_UPGRADE_" + ap.getName());
             if (string.IsNullOrEmpty(dstFile))
             {
