@@ -139,6 +139,40 @@ public class MainWindowTests : IDisposable
         }
     }
 
+    // The language list has no check-box column: once a removal leaves rows that fit, its scroll bar goes.
+    [Fact]
+    public void RemovingALanguageHidesTheScrollBarOnceTheRestFit()
+    {
+        string folder = Path.Combine(Application.StartupPath, "language");
+        bool made = !Directory.Exists(folder);
+        Directory.CreateDirectory(folder);
+        string[] cultures = { "fr-FR", "de-DE", "es-ES", "it-IT", "ja-JP", "ko-KR" };
+        string[] files = cultures.Select(c => Path.Combine(folder, "scroll-" + c + ".cfg")).ToArray();
+        for (int i = 0; i < files.Length; i++)
+            File.WriteAllLines(files[i], new[] { "[" + cultures[i] + "]", "IDS_LANGUAGE_NAME=" + cultures[i] });
+        try
+        {
+            using (Form f = (Form)Activator.CreateInstance(typeof(Resource).Assembly.GetType("ZENVIVIK.DialogLanguageSelection")))
+            {
+                f.Show();
+                CustomDataGridView grid = Find<CustomDataGridView>(f, "dgvLanguages");
+                Control bar = grid.Controls.OfType<CustomScrollBar>().Single();
+                Assert.Equal(6, grid.RowCount);
+                Assert.True(bar.Visible);
+
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Find<Button>(f, "btnRemove").PerformClick();
+                Assert.Equal(5, grid.RowCount);
+                Assert.False(bar.Visible);
+            }
+        }
+        finally
+        {
+            foreach (string file in files) File.Delete(file);
+            if (made) Directory.Delete(folder);
+        }
+    }
+
     // The main window's close asks first while a profile list is unsaved: No closes without saving,
     // a dismissed question keeps the window.
     [Theory]

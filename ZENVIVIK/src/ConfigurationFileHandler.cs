@@ -347,9 +347,9 @@ namespace ZENVIVIK
                             ini.updateValue("SEC_WPA_GROUP_REKEY_" + index, groupRekey);
                             if (radiusProfileName != "Disable")
                             {
-                               // The RADIUS slot number written for a security profile is that
-                               // profile's own security slot number.
-                               ini.updateValue("AP_RAD_PROFILE_" + index, index.ToString());
+                               // The RADIUS slot number written for a security profile is the
+                               // RADIUS profile's own 1-based slot, where updateRadiusProfile writes it.
+                               ini.updateValue("AP_RAD_PROFILE_" + index, (Resource.getInstance().getRADIUSList().getIndexOf(Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName)) + 1).ToString());
                                updateRadiusProfile(radiusProfileName, index);
                             }
                             else
@@ -499,10 +499,10 @@ namespace ZENVIVIK
         private void updateRadiusProfile(string radiusProfileName, int index)
         {
             RADIUSProfile radiusProfile = Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName);
-            // Here the index is the list position with no +1, so RAD_* keys are numbered from the
-            // same base as getIndexOf returns.
+            // RAD_* keys are numbered by the profile's 1-based position in the shared RADIUS list,
+            // as AP_RAD_PROFILE_n refers to it; "0" there means no RADIUS profile.
             int securityIndex = index;
-            index = Resource.getInstance().getRADIUSList().getIndexOf(radiusProfile);
+            index = Resource.getInstance().getRADIUSList().getIndexOf(radiusProfile) + 1;
 
             string name = radiusProfile.getName();
             bool enablePrimary = radiusProfile.getActivePrimaryServer();
@@ -516,6 +516,7 @@ namespace ZENVIVIK
 
             if (handler == Ini_Hanlder)
             {
+                ini.updateValue("RAD_PRO_NAME_" + index, name);
                 if (enablePrimary == false)
                 {
                     ini.updateValue("RAD_AUTH_PRI_SERVER_" + index, "Inactive");

@@ -402,31 +402,30 @@ namespace ZENVIVIK
                             }
                         }
                     }
-                    // close scroll bar when number of rows less than adequate number.
-                    if (RowCount * ROW_HEIGHT + HEADER_HEIGHT <= Height)
+                }
+            }
+            // close scroll bar when number of rows less than adequate number.
+            if (RowCount * ROW_HEIGHT + HEADER_HEIGHT <= Height)
+            {
+                scrollBar.Hide();
+            }
+
+            // if the scroll bar is visible, change the value of the scroll bar when row removed.
+            else if (scrollBar.Visible)
+            {
+                computeScrollBarValues();
+            }
+
+
+            // Change ordinal values of rows against deleted rows.
+            for (int j = e.RowIndex; j < RowCount; j++)
+            {
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column is OrdinalColumn)
                     {
-                        scrollBar.Hide();
+                        Rows[j].Cells[column.Index].Value = j + 1;
                     }
-
-                    // if the scroll bar is visible, change the value of the scroll bar when row removed.
-                    else if (scrollBar.Visible)
-                    {
-                        computeScrollBarValues();
-                    }
-
-
-                    // Change ordinal values of rows against deleted rows.
-                    for (int j = e.RowIndex; j < RowCount; j++)
-                    {
-                        foreach (DataGridViewColumn column in Columns)
-                        {
-                            if (column is OrdinalColumn)
-                            {
-                                Rows[j].Cells[column.Index].Value = j + 1;
-                            }
-                        }
-                    }
-
                 }
             }
         }
