@@ -347,9 +347,8 @@ namespace ZENVIVIK
                             ini.updateValue("SEC_WPA_GROUP_REKEY_" + index, groupRekey);
                             if (radiusProfileName != "Disable")
                             {
-                               // The RADIUS slot number written for a security profile is the
-                               // RADIUS profile's own 1-based slot, where updateRadiusProfile writes it.
-                               ini.updateValue("AP_RAD_PROFILE_" + index, (Resource.getInstance().getRADIUSList().getIndexOf(Resource.getInstance().getRADIUSList().getProfile(radiusProfileName, modelName)) + 1).ToString());
+                               // updateRadiusProfile also writes AP_RAD_PROFILE_n, the RADIUS
+                               // profile's own slot number.
                                updateRadiusProfile(radiusProfileName, index);
                             }
                             else
@@ -516,6 +515,7 @@ namespace ZENVIVIK
 
             if (handler == Ini_Hanlder)
             {
+                ini.updateValue("AP_RAD_PROFILE_" + securityIndex, index.ToString());
                 ini.updateValue("RAD_PRO_NAME_" + index, name);
                 if (enablePrimary == false)
                 {
